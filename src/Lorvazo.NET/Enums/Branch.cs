@@ -1,0 +1,9 @@
+namespace Lorvazo.net.Enums
+{
+    public enum Branch : short
+    {
+        Dev,
+        Beta,
+        Master
+    }
+}

@@ -1,0 +1,8 @@
+namespace Lorvazo.net.Enums
+{
+    public enum ChannelType : short
+    {
+        DM,
+        GROUP,
+    }
+}

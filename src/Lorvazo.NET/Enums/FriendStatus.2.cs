@@ -1,0 +1,10 @@
+namespace Lorvazo.net.Enums
+{
+    public enum FriendStatus
+    {
+        NotFriends,
+        Friends,
+        PendingOut,
+        PendingIn,
+    }
+}

@@ -1,0 +1,13 @@
+using Lorvazo.net.Structures.Main;
+using Lorvazo.net.Enums;
+using Lorvazo.net.Interfaces;
+using System.Text.Json.Serialization;
+
+namespace Lorvazo.net.Structures.Public
+{
+	[JsonSerializable(typeof(PublicSocketAppUser)), JsonSourceGenerationOptions(WriteIndented = false)]
+	internal partial class PublicSocketAppUserContext : JsonSerializerContext
+	{
+	}
+
+}
