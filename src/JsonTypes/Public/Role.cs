@@ -1,5 +1,6 @@
 using Lorvazo.net.JsonTypes.BaseTypes;
 using Lorvazo.net.Enums.Public;
+using Lorvazo.Shared.PublicServers.V1.Enums;
 
 namespace Lorvazo.net.JsonTypes.Public
 {

@@ -13,3 +13,11 @@ namespace Lorvazo.net.JsonTypes
         public CacheMode CacheMode { get; set; } = CacheMode.Encrypted;
     }
 }
+
+namespace Lorvazo.net.JsonTypes
+{
+    [JsonSerializable(typeof(ServerStorageInfo))]
+    internal partial class ServerStorageInfoContext : JsonSerializerContext
+    {
+    }
+}

@@ -1,4 +1,4 @@
-using ValroVexEncryption.Enums;
+using JacobTechEncryption.Enums;
 using Lorvazo.net.Enums;
 using Lorvazo.net.JsonTypes;
 using System.Security.Cryptography;
@@ -81,7 +81,7 @@ public class ServerStorage
                     byte[] data = [];
                     try
                     {
-                        data = ValroVexEncryption.Encryption.AES.Decrypt(File.ReadAllBytes(Info.FullName), OldPassword);
+                        data = JacobTechEncryption.Encryption.AES.Decrypt(File.ReadAllBytes(Info.FullName), OldPassword);
                     }
                     catch (Exception e)
                     {
@@ -91,7 +91,7 @@ public class ServerStorage
                     }
                     try
                     {
-                        data = ValroVexEncryption.Encryption.AES.Encrypt(data, NewPassword);
+                        data = JacobTechEncryption.Encryption.AES.Encrypt(data, NewPassword);
                     }
                     catch (Exception e)
                     {
@@ -111,7 +111,7 @@ public class ServerStorage
             byte[] e1 = GetResourceBytes(StorageDirectory.StorageInfo, "lpk");
             try
             {
-                OldPassword = ValroVexEncryption.Encryption.AES.Decrypt(OldPassword, e1);
+                OldPassword = JacobTechEncryption.Encryption.AES.Decrypt(OldPassword, e1);
             }
             catch (Exception e)
             {
@@ -196,11 +196,11 @@ public class ServerStorage
     public string GetStorageDirectory(StorageDirectory Directory) => Location + Directories[(byte)Directory] + "/";
 
     public string GetResourceDirectory(StorageDirectory Directory, string Resourse) => Location + Directories[(byte)Directory] + "/" + Resourse;
-    public string GetResourceKey(StorageDirectory Directory, string Resource, string Key) => System.Text.Encoding.UTF8.GetString(ValroVexEncryption.Encryption.AES.Decrypt(GetResourceBytes(Directory, Resource), Key));
-    public string GetResourceKeyRaw(StorageDirectory Directory, string Resource, byte[] Key) => System.Text.Encoding.UTF8.GetString(ValroVexEncryption.Encryption.AES.Decrypt(GetResourceBytes(Directory, Resource), Key));
+    public string GetResourceKey(StorageDirectory Directory, string Resource, string Key) => System.Text.Encoding.UTF8.GetString(JacobTechEncryption.Encryption.AES.Decrypt(GetResourceBytes(Directory, Resource), Key));
+    public string GetResourceKeyRaw(StorageDirectory Directory, string Resource, byte[] Key) => System.Text.Encoding.UTF8.GetString(JacobTechEncryption.Encryption.AES.Decrypt(GetResourceBytes(Directory, Resource), Key));
     public Structures.LocalKeyInfo GetResourceKey(StorageDirectory Directory, string Resource, byte[] Key)
     {
-        string val = System.Text.Encoding.UTF8.GetString(ValroVexEncryption.Encryption.AES.Decrypt(GetResourceBytes(Directory, Resource), Key));
+        string val = System.Text.Encoding.UTF8.GetString(JacobTechEncryption.Encryption.AES.Decrypt(GetResourceBytes(Directory, Resource), Key));
         var enc = val.Split(':')[0];
         val = val.Remove(0, enc.Length + 1);
         return new()
@@ -210,9 +210,9 @@ public class ServerStorage
         };
     }
     public void SetResourceKey(StorageDirectory Directory, string Resource, Structures.LocalKeyInfo Info, byte[] Key) => SetResourceKey(Directory, Resource, Key, $"{(int)Info.EncryptionType}:{Info.Key}");
-    public void SetResourceKey(StorageDirectory Directory, string Resource, string Key, string value) => File.WriteAllBytes(GetStorageDirectory(Directory) + Resource, ValroVexEncryption.Encryption.AES.Encrypt(System.Text.Encoding.UTF8.GetBytes(value), Key));
-    public void SetResourceKey(StorageDirectory Directory, string Resource, byte[] Key, string value) => File.WriteAllBytes(GetStorageDirectory(Directory) + Resource, ValroVexEncryption.Encryption.AES.Encrypt(System.Text.Encoding.UTF8.GetBytes(value), Key));
-    public void SetResourceKey(StorageDirectory Directory, string Resource, byte[] Key, byte[] value) => File.WriteAllBytes(GetStorageDirectory(Directory) + Resource, ValroVexEncryption.Encryption.AES.Encrypt(value, Key));
+    public void SetResourceKey(StorageDirectory Directory, string Resource, string Key, string value) => File.WriteAllBytes(GetStorageDirectory(Directory) + Resource, JacobTechEncryption.Encryption.AES.Encrypt(System.Text.Encoding.UTF8.GetBytes(value), Key));
+    public void SetResourceKey(StorageDirectory Directory, string Resource, byte[] Key, string value) => File.WriteAllBytes(GetStorageDirectory(Directory) + Resource, JacobTechEncryption.Encryption.AES.Encrypt(System.Text.Encoding.UTF8.GetBytes(value), Key));
+    public void SetResourceKey(StorageDirectory Directory, string Resource, byte[] Key, byte[] value) => File.WriteAllBytes(GetStorageDirectory(Directory) + Resource, JacobTechEncryption.Encryption.AES.Encrypt(value, Key));
     public byte[] GetResourceBytes(StorageDirectory Directory, string Resource) => System.IO.File.ReadAllBytes(Location + Directories[(byte)Directory] + "/" + Resource);
     public System.IO.Stream GetResourceStream(StorageDirectory Directory, string Resource) => System.IO.File.OpenRead(Location + Directories[(byte)Directory] + "/" + Resource);
     public System.IO.Stream GetResourceStream(string dir) => System.IO.File.OpenRead(dir);

@@ -33,3 +33,8 @@ public class LocalServerInfo
     [JsonPropertyName("alternate_servers")]
     public ServerData[] AlternateServers { get; set; } = [];
 }
+
+[JsonSerializable(typeof(LocalServerInfo))]
+internal partial class LocalServerInfoContext : JsonSerializerContext
+{
+}

@@ -1,10 +1,10 @@
-using ValroVexEncryption.Enums;
+using JacobTechEncryption.Enums;
 using System.Text.Json.Serialization;
 using System.Text.Json;
 using System.Text;
 using Lorvazo.net.Structures;
 using Lorvazo.Shared.PublicServers.V1.ServerToClient;
-using ValroVexEncryption;
+using JacobTechEncryption;
 using Lorvazo.Shared.PublicServers.V1.ServerToClient.HTTP;
 
 namespace Lorvazo.net.Structures;
@@ -30,7 +30,7 @@ public class File : STC
         string path = System.IO.Path.GetTempFileName();
         await Server.GetFromServer("SocketMessage/GetFile/" + Id, path, CancellationToken);
         var k = key == 0 ? Server.EncryptionHandler.MyPublicKey : "";
-        ValroVexEncryption.Encryption.AES.DecryptToFile(System.IO.File.ReadAllBytes(path), k, Loc);
+        JacobTechEncryption.Encryption.AES.DecryptToFile(System.IO.File.ReadAllBytes(path), k, Loc);
     }
     public void SetFile(string path)
     {
@@ -44,8 +44,8 @@ public class File : STC
         if (Uploaded)
             return Id;
         if (Name != null)
-            Name = Convert.ToBase64String(ValroVexEncryption.Encryption.RSA.Encrypt(Encoding.UTF8.GetBytes(Name), keyy, false));
-        string NPath = ValroVexEncryption.Encryption.AES.EncryptFile(loc, keyy);
+            Name = Convert.ToBase64String(JacobTechEncryption.Encryption.RSA.Encrypt(Encoding.UTF8.GetBytes(Name), keyy, false));
+        string NPath = JacobTechEncryption.Encryption.AES.EncryptFile(loc, keyy);
         var i = await Server.SendServer<File>("SocketMessage/UploadFile", NPath, FileContext.Default.File, CancellationToken, new KeyValuePair<string, string>("name", Name));
         try
         {
@@ -61,6 +61,6 @@ public class File : STC
     internal void decrypt()
     {
         if (Name != null)
-            Name = Encoding.UTF8.GetString(ValroVexEncryption.Encryption.RSA.Decrypt(Convert.FromBase64String(Name), key, false));
+            Name = Encoding.UTF8.GetString(JacobTechEncryption.Encryption.RSA.Decrypt(Convert.FromBase64String(Name), key, false));
     }
 }

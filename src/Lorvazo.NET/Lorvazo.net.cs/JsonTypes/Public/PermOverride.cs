@@ -1,4 +1,5 @@
 using Lorvazo.net.Enums.Public;
+using Lorvazo.Shared.PublicServers.V1.Enums;
 using System.Text.Json.Serialization;
 
 namespace Lorvazo.net.JsonTypes.Public
