@@ -10,7 +10,9 @@ namespace Lorvazo.Shared.PublicServers.V1.ServerToClient.HTTP
     /// </summary>
     public class STC
     {
+        [JsonPropertyName("error")]
         public ErrorCode? Error { get; set; }
+        [JsonPropertyName("error_message")]
         public string ErrorMessage { get; set; }
         [JsonIgnore]
         public HttpStatusCode StatusCode { get; set; }

@@ -5,17 +5,13 @@ using Lorvazo.net.JsonTypes.BaseTypes;
 using Lorvazo.net.JsonTypes.WSS;
 using Lorvazo.net.Structures;
 using Lorvazo.net.Structures.Public;
-using Lorvazo.Shared.JsonTypes.V1;
 using Lorvazo.Shared.PublicServers.V1;
 using Lorvazo.Shared.PublicServers.V1.ClientToServer.HTTP;
 using Lorvazo.Shared.PublicServers.V1.Enums;
 using Lorvazo.Shared.PublicServers.V1.Shared;
-using Lorvazo.Shared.PublicServers.V1.Shared.Errors_and_Responses;
 using Lorvazo.Shared.PublicServers.V1.ServerToClient.HTTP;
-using Lorvazo.Shared.PublicServers.V1.ClientToServer.WSS;
 using JacobTechEncryption.Encryption;
 using JacobTechEncryption.Enums;
-using JacobTechEncryption.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +23,10 @@ using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using UserStatus = Lorvazo.Shared.PublicServers.V1.Enums.UserStatus;
+using PictureType = Lorvazo.Shared.PublicServers.V1.Enums.PictureType;
+using ErrorCode = Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode;
+using DataType = Lorvazo.Shared.PublicServers.V1.Enums.DataType;
+using File = System.IO.File;
 using WebSocketSharp;
 
 namespace Lorvazo.net
@@ -118,11 +118,11 @@ namespace Lorvazo.net
                                 request = await SendServer<StorageInfoCTS, StorageInfoSTC>(
                                     "OfflineData/Info", new() { Password = Convert.ToBase64String(AES.Encrypt(EncryptionHandler.Hash, Storage.GetResourceBytes(StorageDirectory.StorageInfo, "lpk"))) },
                                     StorageInfoCTSContext.Default.StorageInfoCTS, StorageInfoSTCContext.Default.StorageInfoSTC, CancellationToken,
-                                        new("storage_id", Storage.StorageID.ToString()));
+                                        new KeyValuePair<string, string>("storage_id", Storage.StorageID.ToString()));
                                 Storage.setid(request.ID);
                             }
                             else request = await GetFromServer<StorageInfoSTC>(
-                                    "OfflineData/Info", StorageInfoSTCContext.Default.StorageInfoSTC, CancellationToken, new("storage_id", Storage.StorageID.ToString()));
+                                    "OfflineData/Info", StorageInfoSTCContext.Default.StorageInfoSTC, CancellationToken, new KeyValuePair<string, string>("storage_id", Storage.StorageID.ToString()));
                             Console.WriteLine("Offline Data Info: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
                             if (request.Update)
                             {
@@ -130,7 +130,7 @@ namespace Lorvazo.net
                                 _ = await SendServerPatch<StorageInfoCTS, StorageInfoSTC>(
                                     "OfflineData/Info", new() { Password = Convert.ToBase64String(AES.Encrypt(EncryptionHandler.Hash, Storage.GetResourceBytes(StorageDirectory.StorageInfo, "lpk"))) },
                                     StorageInfoCTSContext.Default.StorageInfoCTS, StorageInfoSTCContext.Default.StorageInfoSTC,
-                                    CancellationToken, new("storage_id", Storage.StorageID.ToString()));
+                                    CancellationToken, new KeyValuePair<string, string>("storage_id", Storage.StorageID.ToString()));
                                 Console.WriteLine("Data Update: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
                             }
                         }
@@ -271,7 +271,7 @@ namespace Lorvazo.net
             if (cats.Count > 0 && cats.Any(s => s.ID == id))
                 return cats.First(s => s is TCategory && s.ID == id) as TCategory;
             while (!CanRequest);
-            var request = await GetFromServer<CategorySTC>("SocketCategory", CategorySTCContext.Default.CategorySTC, CancellationToken, new("id", id.ToString()));
+            var request = await GetFromServer<CategorySTC>("SocketCategory", CategorySTCContext.Default.CategorySTC, CancellationToken, new KeyValuePair<string, string>("id", id.ToString()));
             if (request is null)
                 throw new Exception("Something was wrong with the server responce");
             switch (request.Error)
@@ -337,7 +337,7 @@ namespace Lorvazo.net
             if (chans.Count > 0 && chans.Any(s => s.ID == id))
                 return chans.First(s => s is TChannel && s.ID == id) as TChannel;
             while (!CanRequest);
-            var request = await GetFromServer<ChannelSTC>("SocketChannel", ChannelSTCContext.Default.ChannelSTC, CancellationToken, new("id", id.ToString()));
+            var request = await GetFromServer<ChannelSTC>("SocketChannel", ChannelSTCContext.Default.ChannelSTC, CancellationToken, new KeyValuePair<string, string>("id", id.ToString()));
             if (request is null)
                 throw new Exception("Something was wrong with the server responce");
             switch (request.Error)
@@ -633,7 +633,7 @@ namespace Lorvazo.net
             if (poeople.Count > 0 && poeople.Any(s => s.Id == UserId))
                 return poeople.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
             while (!CanRequest);
-            SocketUserSTC? request = await GetFromServer<SocketUserSTC>("socketuser", SocketUserSTCContext.Default.SocketUserSTC, CancellationToken, new("id", UserId.ToString()));
+            SocketUserSTC? request = await GetFromServer<SocketUserSTC>("socketuser", SocketUserSTCContext.Default.SocketUserSTC, CancellationToken, new KeyValuePair<string, string>("id", UserId.ToString()));
             if (request is null)
                 throw new Exception("Server did not return a user");
             if (poeople.Count > 0 && poeople.Any(s => s.Id == UserId))
@@ -673,7 +673,7 @@ namespace Lorvazo.net
             if (poeople.Count > 0 && poeople.Any(s => s.Id == UserId))
                 return poeople.Where(s => s is Tuser && s.Id == UserId).FirstOrDefault() as Tuser;
             while (!CanRequest);
-            SocketUserSTC? request = GetFromServerRaw<SocketUserSTC>("socketuser", SocketUserSTCContext.Default.SocketUserSTC, new("id", UserId.ToString()));
+            SocketUserSTC? request = GetFromServerRaw<SocketUserSTC>("socketuser", SocketUserSTCContext.Default.SocketUserSTC, new KeyValuePair<string, string>("id", UserId.ToString()));
             if (request is null)
                 throw new Exception("Server did not return a user");
             if (poeople.Count > 0 && poeople.Any(s => s.Id == UserId))
@@ -713,7 +713,7 @@ namespace Lorvazo.net
             if (profiles.Count > 0 && profiles.Any(s => s.ID == ProfileId))
                 return profiles.Where(s => s.ID == ProfileId).FirstOrDefault();
             while (!CanRequest);
-            ProfileSTC? request = await GetFromServer<ProfileSTC>("socketprofile", ChannelProfileSTCContext.Default.ProfileSTC, CancellationToken, new("id", ProfileId.ToString()));
+            ProfileSTC? request = await GetFromServer<ProfileSTC>("socketprofile", ChannelProfileSTCContext.Default.ProfileSTC, CancellationToken, new KeyValuePair<string, string>("id", ProfileId.ToString()));
             if (request is null)
                 throw new Exception("Server did not return a user");
             if (profiles.Count > 0 && profiles.Any(s => s.ID == ProfileId))

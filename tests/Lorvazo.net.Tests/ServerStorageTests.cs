@@ -25,7 +25,7 @@ public class ServerStorageTests
         ServerStorage storage = new("storage.json:1");
         LocalServerInfo info = storage.GetJson(StorageDirectory.ServerInfo, "server.json", true, LocalServerInfoContext.Default.LocalServerInfo);
         Assert.Null(info.Name);
-        Assert.True(File.Exists(storage.GetResourceDirectory(StorageDirectory.ServerInfo, "server.json")));
+        Assert.True(System.IO.File.Exists(storage.GetResourceDirectory(StorageDirectory.ServerInfo, "server.json")));
         storage.SetJson(StorageDirectory.ServerInfo, "server.json", new LocalServerInfo() { Name = "Lobby", AlternateServers = [new ServerData() { DomainAndPort = "b:2", Secure = true }] }, LocalServerInfoContext.Default.LocalServerInfo);
         info = storage.GetJson(StorageDirectory.ServerInfo, "server.json", true, LocalServerInfoContext.Default.LocalServerInfo);
         Assert.Equal("Lobby", info.Name);
@@ -54,7 +54,7 @@ public class ServerStorageTests
         byte[] second = storage.GenerateStorage();
         Assert.NotEqual(first, second);
         Assert.Equal(100, second.Length);
-        Assert.False(File.Exists(storage.GetResourceDirectory(StorageDirectory.Avatars, "1")));
+        Assert.False(System.IO.File.Exists(storage.GetResourceDirectory(StorageDirectory.Avatars, "1")));
         Assert.Equal("kept", storage.GetResourceKeyRaw(StorageDirectory.ServerKeys, "1", first));
     }
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Net;
 using System.Text.Json.Serialization;
 using Enums;
+using ErrorCode = Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode;
 
 [EditorBrowsable(EditorBrowsableState.Never)]
 [Browsable(false)]

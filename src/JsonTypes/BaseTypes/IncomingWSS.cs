@@ -20,3 +20,8 @@ public class IncomingWSS
     [JsonInclude]
     public string? Error { get; internal set; }
 }
+
+[JsonSerializable(typeof(IncomingWSS))]
+internal partial class IncomingWSSContext : JsonSerializerContext
+{
+}

@@ -2,8 +2,6 @@
 using Lorvazo.net.Enums;
 using Lorvazo.net.Enums.Main;
 using Lorvazo.net.Interfaces;
-using Lorvazo.net.Interfaces.Network;
-using Lorvazo.net.Structures.Cache;
 using Lorvazo.Shared.PublicServers.V1.Enums;
 using System.Text.Json.Serialization;
 

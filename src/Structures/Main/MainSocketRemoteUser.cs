@@ -1,6 +1,5 @@
 using System.Text.Json.Serialization;
 using Lorvazo.net.Enums.Main;
-using Lorvazo.Shared.Structures.Main;
 
 namespace Lorvazo.net.Structures.Main;
 

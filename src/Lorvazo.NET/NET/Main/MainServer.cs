@@ -3,7 +3,6 @@ using Lorvazo.net.Enums;
 using Lorvazo.net.Enums.Main;
 using Lorvazo.net.Interfaces;
 using Lorvazo.net.JsonTypes;
-using Lorvazo.net.JsonTypes.Common;
 using Lorvazo.net.JsonTypes.HTTP;
 using Lorvazo.net.JsonTypes.WSS;
 using Lorvazo.net.Structures.Main;
@@ -21,7 +20,7 @@ using System.Text.Json;
 using System.Text.Json.Serialization.Metadata;
 using System.Threading;
 using System.Threading.Tasks;
-using static Lorvazo.net.JsonTypes.BaseTypes;
+using Lorvazo.net.JsonTypes.BaseTypes;
 
 namespace Lorvazo.net
 {
@@ -157,7 +156,7 @@ namespace Lorvazo.net
                         }
                     }
                     File.WriteAllText("LastPassVer.txt", EncryptionHandler.PasswordVersion.ToString());
-                    Storage.SetResourceKey(StorageDirectory.OfflineKeys, "pkey", EncryptionHandler.Hash, EncryptionHandler.OfflinePrivateKey);
+                    Storage.SetResourceKey(StorageDirectory.ServerKeys, "pkey", EncryptionHandler.Hash, EncryptionHandler.OfflinePrivateKey);
                     using var Sender = new HttpClient();
                     Sender.DefaultRequestHeaders.Add("token", Token);
                     var Job = Sender.PostAsync($"{(Secure ? "https" : "http")}://{Domain}/{ApiVersion}/Keys/SetOfflineKey", new StringContent(EncryptionHandler.OfflinePublicKey)).Result;
@@ -339,6 +338,7 @@ namespace Lorvazo.net
         public event Func<MainSocketMessage, Task>? MessageReceived;
         public event Func<MainSocketRemoteUser, Task>? ReceivedFriendRequest;
         public event Func<MainSocketRemoteUser, bool, Task>? FriendRequestResult;
+        public event Func<MainSocketRemoteUser, MainSocketRemoteUser, Task>? StatusUpdate;
         /// <summary>
         /// Gets the user info from the server
         /// </summary>
@@ -420,7 +420,7 @@ namespace Lorvazo.net
                         {
                             foreach (Lorvazo.net.Structures.Main.MainSocketDMChannel Dm in chans.Where(s => s is Lorvazo.net.Structures.Main.MainSocketDMChannel).Cast<Lorvazo.net.Structures.Main.MainSocketDMChannel>())
                             {
-                                if (Dm.Type == MainSocketChannelType.DirectMessage && Dm.Id != 0 && Dm.MemberIdList != null)
+                                if (Dm.Type == ChannelType.DM && Dm.Id != 0 && Dm.MemberIdList != null)
                                 {
                                     if (Dm.MemberIdList.Any(s => s == UserId))
                                     {
@@ -457,7 +457,7 @@ namespace Lorvazo.net
                 {
                     foreach (Lorvazo.net.Structures.Main.MainSocketDMChannel Dm in chans.Where(s => s is Lorvazo.net.Structures.Main.MainSocketDMChannel).Cast<Lorvazo.net.Structures.Main.MainSocketDMChannel>())
                     {
-                        if (Dm.Type == MainSocketChannelType.DirectMessage && Dm.Id != 0 && Dm.MemberIdList != null)
+                        if (Dm.Type == ChannelType.DM && Dm.Id != 0 && Dm.MemberIdList != null)
                         {
                             if (Dm.MemberIdList.Any(s => s == UserId))
                             {

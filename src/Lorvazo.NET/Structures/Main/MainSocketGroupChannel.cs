@@ -1,4 +1,3 @@
-using Lorvazo.net.Managers;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 

@@ -1,5 +1,6 @@
 using Lorvazo.net.Enums;
 using Lorvazo.Shared.PublicServers.V1.Enums;
+using PictureType = Lorvazo.Shared.PublicServers.V1.Enums.PictureType;
 
 namespace Lorvazo.net.Structures.Public
 {
@@ -15,7 +16,7 @@ namespace Lorvazo.net.Structures.Public
 
         public async Task<Stream> GetAvatar(CancellationToken CancellationToken)
         {
-            if (!File.Exists(Server.Storage.GetStorageDirectory(StorageDirectory.ProfileAvatars) + ID.ToString()))
+            if (!System.IO.File.Exists(Server.Storage.GetStorageDirectory(StorageDirectory.ProfileAvatars) + ID.ToString()))
             {
                 await Server.GetFromServer($"socketprofile/Avatar/{ID}", Server.Storage.GetStorageDirectory(StorageDirectory.ProfileAvatars) + ID.ToString(), CancellationToken);
             }

@@ -29,6 +29,8 @@ namespace Lorvazo.net.Structures.Public
             if (RawRoleOverides == null)
             {
                 RawRoleOverides = new();
+                foreach (var o in RoleOverides)
+                    RawRoleOverides.Add(new() { Server = Server, ParentRoleID = o.RoleID, GoodPermissions = o.GoodPermissions, BadPermissions = o.BadPermissions });
             }
 
             return Task.FromResult(RawRoleOverides.ToArray());
@@ -41,6 +43,8 @@ namespace Lorvazo.net.Structures.Public
             if (RawUserOverides == null)
             {
                 RawUserOverides = new();
+                foreach (var o in UserOverides)
+                    RawUserOverides.Add(new() { UserID = o.UserID, GoodPermissions = o.GoodPermissions, BadPermissions = o.BadPermissions });
             }
 
             return Task.FromResult(RawUserOverides.ToArray());

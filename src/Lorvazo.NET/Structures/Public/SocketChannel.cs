@@ -1,4 +1,4 @@
-using JacobTechEncryption;
+using Encryption = JacobTechEncryption.Encryption;
 using JacobTechEncryption.Enums;
 using Lorvazo.net.Enums;
 using Lorvazo.Shared.PublicServers.V1.Enums;
@@ -11,6 +11,7 @@ using System.Text;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
+using PictureType = Lorvazo.Shared.PublicServers.V1.Enums.PictureType;
 
 namespace Lorvazo.net.Structures.Public
 {
@@ -287,7 +288,7 @@ namespace Lorvazo.net.Structures.Public
 
         public async Task<Stream?> GetPicture(CancellationToken CancellationToken)
         {
-            if (!File.Exists(Server.Storage.GetStorageDirectory(StorageDirectory.ChannelIcons) + ID))
+            if (!System.IO.File.Exists(Server.Storage.GetStorageDirectory(StorageDirectory.ChannelIcons) + ID))
             {
                 await Server.GetFromServer("SocketChannel/GetPicture", Server.Storage.GetStorageDirectory(StorageDirectory.ChannelIcons) + ID, CancellationToken, new KeyValuePair<string, string>("id", ID.ToString()));
             }
@@ -295,7 +296,7 @@ namespace Lorvazo.net.Structures.Public
         }
         public async Task<SocketCategory?> GetParent()
         {
-            if (CategoryID != -1 && RawParent is null) RawParent = await Server.GetCategory<SocketCategory>(CategoryID);
+            if (CategoryID != -1 && RawParent is null) RawParent = await Server.GetCategory<SocketCategory>(CategoryID, CancellationToken.None);
             return RawParent;
         }
         public ChannelType Type { get; internal set; }
@@ -327,6 +328,8 @@ namespace Lorvazo.net.Structures.Public
             if (RawUserOverides is null)
             {
                 RawUserOverides = new List<UserOverride>();
+                foreach (var o in UserOverrides)
+                    RawUserOverides.Add(new() { UserID = o.UserID, GoodPermissions = o.GoodPermissions, BadPermissions = o.BadPermissions });
             }
             return Task.FromResult(RawUserOverides.ToArray());
         }
@@ -359,7 +362,7 @@ namespace Lorvazo.net.Structures.Public
 
             foreach (var m in GoodMembers)
             {
-                if (GoodPeople.Where(s => s.Id == m).Count() == 0) GoodPeople.Add(await Server.GetUser<SocketUser>(m));
+                if (GoodPeople.Where(s => s.Id == m).Count() == 0) GoodPeople.Add(await Server.GetUser<SocketUser>(m, CancellationToken.None));
             }
             return GoodPeople.ToArray();
         }

@@ -8,7 +8,7 @@ using Lorvazo.net.Enums;
 using Lorvazo.net.Interfaces;
 using Lorvazo.net.JsonTypes;
 using Lorvazo.net.JsonTypes.BaseTypes;
-using Lorvazo.net.Logic;
+using UserStatus = Lorvazo.Shared.PublicServers.V1.Enums.UserStatus;
 
 namespace Lorvazo.net.Structures.Public;
 /// <summary>
@@ -28,7 +28,7 @@ public class PublicSocketUserBase : IncomingHTTP, IUser
 
     public async Task<byte[]> GetAvatar(CancellationToken CancellationToken)
     {
-        if (!File.Exists(Server.Storage.GetStorageDirectory(StorageDirectory.Avatars) + Id.ToString()))
+        if (!System.IO.File.Exists(Server.Storage.GetStorageDirectory(StorageDirectory.Avatars) + Id.ToString()))
         {
             await Server.GetFromServer($"socketuserprofile/Avatar/{Id}",CancellationToken:CancellationToken,destination:Server.Storage.GetStorageDirectory(StorageDirectory.Avatars) + Id.ToString());
         }
@@ -39,4 +39,5 @@ public class PublicSocketUserBase : IncomingHTTP, IUser
     {
         return Task.FromResult(long.Parse(Server.GetFromServer("Keys/GetUserKey/"+Id,CancellationToken).Content.ReadAsStringAsync().Result));
     }
+    public Task<PublicKeyInfo[]> GetUserKeys(CancellationToken CancellationToken) => Server.GetUserKeys(Id, CancellationToken);
 }

@@ -1,4 +1,3 @@
-using Lorvazo.net.Exceptions;
 using Lorvazo.Shared.PublicServers.V1.ClientToServer.HTTP;
 using Lorvazo.Shared.PublicServers.V1.Enums;
 using Lorvazo.Shared.PublicServers.V1.ServerToClient.HTTP;
@@ -13,8 +12,9 @@ namespace Lorvazo.net.Structures.Main
         }
         public async Task<Stream> GetPicture(CancellationToken CancellationToken)
         {
-            throw new Exception();
-            return Server.Storage.GetResourceStream(Enums.StorageDirectory.Profile, this.Id.ToString());
+            if (!System.IO.File.Exists(Server.Storage.GetStorageDirectory(Enums.StorageDirectory.ChannelIcons) + Id))
+                await Server.GetFromServer("SocketChannel/GetPicture", Server.Storage.GetStorageDirectory(Enums.StorageDirectory.ChannelIcons) + Id, CancellationToken, new KeyValuePair<string, string>("id", Id.ToString()));
+            return Server.Storage.GetResourceStream(Enums.StorageDirectory.ChannelIcons, this.Id.ToString());
         }
         public async Task<IReadOnlyList<MainSocketMessage>> GetMessages(long Message_Id, CancellationToken CancellationToken, int count = 50)
         {
@@ -95,7 +95,7 @@ namespace Lorvazo.net.Structures.Main
             var key = Server.EncryptionHandler.GetChannelKey(Id);
             var MessageCM = new MessageCTS()
             {
-                Base64Context = Convert.ToBase64String(JacobTechEncryption.Encryption.RSA.Encrypt(Message, key)),
+                Base64Context = Convert.ToBase64String(JacobTechEncryption.Encryption.AES.Encrypt(System.Text.Encoding.UTF8.GetBytes(Message), key)),
                 ChannelID = Id,
                 Profile = null,
                 EncryptionKey = 0,
