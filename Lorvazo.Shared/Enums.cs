@@ -51,7 +51,8 @@ namespace Lorvazo.Shared.PublicServers.V1.Enums
 
     public enum ColorType : short
     {
-        Color
+        Color,
+        Gradient
     }
 
     [Flags]

@@ -24,7 +24,6 @@ class PublicServer
         public byte[] Picture;
         public UserStatus Status;
         public long SelectedChannel;
-        public long? Profile;
         public string OfflineKey;
         public List<string> OfflineData = [];
         public List<(long Id, string Key)> Keys = [];
@@ -41,6 +40,10 @@ class PublicServer
     private readonly Dictionary<long, CategorySTC> Categories = [];
     private readonly Dictionary<long, ChannelSTC> Channels = [];
     private readonly Dictionary<long, RoleSTC> Roles = [];
+    private readonly Dictionary<long, ProfileSTC> Profiles = [];
+    private readonly Dictionary<long, byte[]> Pictures = [];
+    private readonly List<MessageSTC> Messages = [];
+    private readonly Dictionary<long, (FileSTC Info, byte[] Data)> Files = [];
     private readonly List<Session> Sessions = [];
 
     private long NextId() => Interlocked.Increment(ref LastId);
@@ -53,16 +56,77 @@ class PublicServer
     {
         this.Config = Config;
         Owner = NextId();
-        // The owner's password, hashed as the clients send it (PBKDF2, password version 1).
-        string password = Convert.ToBase64String(Rfc2898DeriveBytes.Pbkdf2(Encoding.Unicode.GetBytes(Config["OwnerPassword"]), Encoding.UTF8.GetBytes("Lorvazo1"), 10000, HashAlgorithmName.SHA256, 32));
         RootCategory = NextId();
         FirstChannel = NextId();
         DefaultRole = NextId();
-        Users[Owner] = new() { Id = Owner, Username = Config["OwnerUsername"], Password = password, DisplayName = Config["OwnerUsername"], SelectedChannel = FirstChannel };
+        Users[Owner] = new() { Id = Owner, Username = Config["OwnerUsername"], Password = Hash(Config["OwnerPassword"]), DisplayName = Config["OwnerUsername"], SelectedChannel = FirstChannel };
         Categories[RootCategory] = new() { ID = RootCategory, Parent = -1, Name = Text("Home"), Description = Text("Everything on this server"), Channels = [FirstChannel] };
         Channels[FirstChannel] = new() { ID = FirstChannel, Parent = RootCategory, Name = Text("general"), Description = Text("The first channel"), EncoderTypes = [EncoderType.UTF8], EncryptionKeys = [0], Epoch = DateTime.UtcNow, Type = ChannelType.Text };
-        Roles[DefaultRole] = new() { ID = DefaultRole, DisplayName = "everyone", Description = "Every user", ColorType = ColorType.Color, Color = "FFFFFFFF", Index = 0, ServerPermissions = ServerPermission.CategoryView | ServerPermission.Read, Members = [Owner] };
+        Roles[DefaultRole] = new() { ID = DefaultRole, DisplayName = "everyone", Description = "Every user", ColorType = ColorType.Color, Color = "FFFFFFFF", Index = 0, ServerPermissions = ServerPermission.CategoryView, Members = [Owner] };
+        if (Config["Seed"] is string seed)
+            Load(JsonSerializer.Deserialize<Seed>(File.ReadAllText(seed)));
     }
+
+    /// <summary>
+    /// Server data that no client call can make: accounts, roles and their members, categories with their overrides,
+    /// profiles, a channel picture.
+    /// </summary>
+    class Seed
+    {
+        public record SeedUser(string Username, string Password);
+        public record SeedRole(string DisplayName, int Index, string Color, ColorType ColorType, ServerPermission Permissions, string[] Members);
+        public record SeedOverride(string Name, ServerPermission Good, ServerPermission Bad);
+        public record SeedCategory(string Name, string Description, SeedOverride[] RoleOverrides, SeedOverride[] UserOverrides);
+        public record SeedProfile(string DisplayName, string[] Controllers, string Picture);
+        public SeedUser[] Users { get; set; } = [];
+        public SeedRole[] Roles { get; set; } = [];
+        public SeedCategory[] Categories { get; set; } = [];
+        public SeedProfile[] Profiles { get; set; } = [];
+        public string ChannelPicture { get; set; }
+    }
+
+    private void Load(Seed Seed)
+    {
+        foreach (var u in Seed.Users)
+        {
+            var user = new Account() { Id = NextId(), Username = u.Username, Password = Hash(u.Password), DisplayName = u.Username, SelectedChannel = FirstChannel };
+            Users[user.Id] = user;
+            Roles[DefaultRole].Members = [.. Roles[DefaultRole].Members, user.Id];
+        }
+        long Id(string Username) => Users.Values.Single(u => u.Username == Username).Id;
+        foreach (var r in Seed.Roles)
+        {
+            long id = NextId();
+            Roles[id] = new() { ID = id, DisplayName = r.DisplayName, Index = r.Index, Color = r.Color, ColorType = r.ColorType, ServerPermissions = r.Permissions, Members = r.Members.Select(Id).ToArray() };
+        }
+        foreach (var c in Seed.Categories)
+        {
+            long id = NextId();
+            Categories[id] = new()
+            {
+                ID = id,
+                Parent = RootCategory,
+                Name = Text(c.Name),
+                Description = Text(c.Description),
+                RoleOverrides = c.RoleOverrides.Select(o => new RoleOverrideSTC() { RoleID = Roles.Values.Single(r => r.DisplayName == o.Name).ID, GoodPermissions = o.Good, BadPermissions = o.Bad }).ToArray(),
+                UserOverrides = c.UserOverrides.Select(o => new UserOverrideSTC() { UserID = Id(o.Name), GoodPermissions = o.Good, BadPermissions = o.Bad }).ToArray()
+            };
+            Categories[RootCategory].InnerCategories = [.. Categories[RootCategory].InnerCategories, id];
+        }
+        foreach (var p in Seed.Profiles)
+        {
+            long id = NextId();
+            Profiles[id] = new() { ID = id, DisplayName = p.DisplayName, PictureType = PictureType.None, Controllers = p.Controllers.Select(Id).ToArray() };
+            Pictures[id] = Convert.FromBase64String(p.Picture);
+        }
+        if (Seed.ChannelPicture is not null)
+            Pictures[FirstChannel] = Convert.FromBase64String(Seed.ChannelPicture);
+    }
+
+    /// <summary>
+    /// A password hashed as the clients send it (PBKDF2, password version 1).
+    /// </summary>
+    private static string Hash(string Password) => Convert.ToBase64String(Rfc2898DeriveBytes.Pbkdf2(Encoding.Unicode.GetBytes(Password), Encoding.UTF8.GetBytes("Lorvazo1"), 10000, HashAlgorithmName.SHA256, 32));
 
     private bool Auth(HttpContext Context, out Account User)
     {
@@ -100,12 +164,21 @@ class PublicServer
         return Json(new LoginSTC() { Token = token }, LoginSTCContext.Default.LoginSTC);
     }
 
+    private void PushRole(long From, RoleEvent Role) => Push(From, DataType.Role, JsonSerializer.Serialize(Role, RoleEventContext.Default.RoleEvent));
+
+    private IResult Picture(HttpContext Context, long Id)
+    {
+        if (!Auth(Context, out _))
+            return BadToken();
+        lock (Lock)
+            return Pictures.TryGetValue(Id, out byte[] picture) ? Results.Bytes(picture) : Results.NotFound();
+    }
+
     private string Decrypt(string Value) => RSA.Decrypt(Convert.FromBase64String(Value), Keys.Private, EncoderType.UTF8);
 
     private SocketUserSTC UserSTC(Account User) => new()
     {
         ID = User.Id,
-        ServerProfile = User.Profile,
         RoleIds = Roles.Values.Where(r => r.Members.Contains(User.Id)).Select(r => r.ID).ToArray(),
         Status = User.Status,
         SelectedChannel = User.SelectedChannel
@@ -217,6 +290,210 @@ class PublicServer
             lock (Lock)
                 return Json(new RolesSTC() { Roles = Roles.Values.ToArray() }, RolesSTCContext.Default.RolesSTC);
         });
+
+        // Categories, channels, messages and files.
+        v1.MapGet("SocketCategory", (HttpContext context) =>
+        {
+            if (!Auth(context, out _))
+                return BadToken();
+            lock (Lock)
+                return Categories.TryGetValue(context.LongHeader("id"), out var category)
+                    ? Json(category, CategorySTCContext.Default.CategorySTC)
+                    : Fail(ErrorCode.UnableToActOnData, "No such category", 404);
+        });
+        v1.MapGet("SocketChannel", (HttpContext context) =>
+        {
+            if (!Auth(context, out _))
+                return BadToken();
+            lock (Lock)
+                return Channels.TryGetValue(context.LongHeader("id"), out var channel)
+                    ? Json(channel, ChannelSTCContext.Default.ChannelSTC)
+                    : Fail(ErrorCode.UnableToActOnData, "No such channel", 404);
+        });
+        v1.MapPost("SocketChannel", async (HttpContext context) =>
+        {
+            if (!Auth(context, out _))
+                return BadToken();
+            var request = await context.Body(ChannelPostCTSContext.Default.ChannelPostCTS);
+            lock (Lock)
+            {
+                if (!Categories.TryGetValue(request.Parent, out var parent))
+                    return Fail(ErrorCode.UnableToActOnData, "No such category", 404);
+                ChannelSTC channel = new()
+                {
+                    ID = NextId(),
+                    Parent = parent.ID,
+                    Name = request.Name,
+                    Description = request.Description,
+                    TitleEncryptionKey = request.TitleEncryptionKey,
+                    DescriptionEncryptionKey = request.DescriptionEncryptionKey,
+                    TitleEncoderType = request.TitleEncoderType,
+                    DescriptionEncoderType = request.DescriptionEncoderType,
+                    EncoderTypes = request.EncoderTypes,
+                    EncryptionKeys = request.EncryptionKeys,
+                    Epoch = DateTime.UtcNow,
+                    Type = request.Type,
+                    PictureType = request.PictureType
+                };
+                Channels[channel.ID] = channel;
+                parent.Channels = [.. parent.Channels, channel.ID];
+                return Json(channel, ChannelSTCContext.Default.ChannelSTC);
+            }
+        });
+        v1.MapGet("SocketChannel/GetPicture", (HttpContext context) => Picture(context, context.LongHeader("id")));
+        v1.MapPost("SocketFile", async (HttpContext context) =>
+        {
+            if (!Auth(context, out _))
+                return BadToken();
+            byte[] data = await context.Bytes();
+            FileSTC file = new()
+            {
+                ID = NextId(),
+                Name = context.Header("name"),
+                Size = data.Length,
+                Encoder = (EncoderType)context.LongHeader("encoder"),
+                NameEncoder = (EncoderType)context.LongHeader("name_encoder"),
+                Key = context.LongHeader("encryption"),
+                NameKey = context.LongHeader("name_encryption")
+            };
+            lock (Lock) Files[file.ID] = (file, data);
+            return Json(new ServerFileInfoSTC() { ID = file.ID }, ServerFileInfoSTCContext.Default.ServerFileInfoSTC);
+        });
+        v1.MapPost("socketmessage", async (HttpContext context) =>
+        {
+            if (!Auth(context, out Account user))
+                return BadToken();
+            var request = await context.Body(MessageCTSContext.Default.MessageCTS);
+            MessageSTC message;
+            lock (Lock)
+            {
+                if (!Channels.ContainsKey(request.ChannelID))
+                    return Fail(ErrorCode.UnableToActOnData, "No such channel", 404);
+                if (request.Files.Any(f => !Files.ContainsKey(f)))
+                    return Fail(ErrorCode.UnableToActOnData, "No such file", 404);
+                if (request.Profile is long profile && !(Profiles.TryGetValue(profile, out var p) && p.Controllers.Contains(user.Id)))
+                    return Fail(ErrorCode.Forbidden, "That profile is not yours", 403);
+                message = new()
+                {
+                    ID = NextId(),
+                    AuthorID = user.Id,
+                    ProfileID = request.Profile,
+                    ChannelID = request.ChannelID,
+                    Timestamp = DateTime.UtcNow,
+                    Context = request.Base64Context,
+                    EncryptionKey = request.EncryptionKey,
+                    EncoderType = request.Encoding,
+                    Files = request.Files.Select(f => Files[f].Info).ToArray()
+                };
+                Messages.Add(message);
+            }
+            string json = JsonSerializer.Serialize(message, MessageSTCContext.Default.MessageSTC);
+            Push(user.Id, DataType.Message, json);
+            return Results.Text(json, "application/json");
+        });
+        v1.MapGet("SocketBulkMessage", (HttpContext context) =>
+        {
+            if (!Auth(context, out _))
+                return BadToken();
+            long channel = context.LongHeader("id"), before = context.LongHeader("mostrecentid");
+            int count = (int)context.LongHeader("messages");
+            if (count < 1 || count > 200)
+                return Fail(ErrorCode.InvalidPostData, "Between 1 and 200 messages can be asked for", 400);
+            lock (Lock)
+            {
+                if (!Channels.ContainsKey(channel))
+                    return Fail(ErrorCode.UnableToActOnData, "No such channel", 404);
+                var messages = Messages.Where(m => m.ChannelID == channel && (before == 0 || m.ID < before)).TakeLast(count).ToArray();
+                return Json(new SocketBulkMessageSTC() { Messages = messages }, SocketBulkMessageSTCContext.Default.SocketBulkMessageSTC);
+            }
+        });
+
+        // Roles.
+        v1.MapGet("SocketRole", (HttpContext context) =>
+        {
+            if (!Auth(context, out _))
+                return BadToken();
+            lock (Lock)
+                return long.TryParse(context.Request.Query["id"], out long id) && Roles.TryGetValue(id, out var role)
+                    ? Json(role, RoleSTCContext.Default.RoleSTC)
+                    : Fail(ErrorCode.UnableToActOnData, "No such role", 404);
+        });
+        v1.MapPost("SocketRole", async (HttpContext context) =>
+        {
+            if (!Auth(context, out Account user))
+                return BadToken();
+            await context.Body(RolePostCTSContext.Default.RolePostCTS);
+            RoleSTC role;
+            lock (Lock)
+            {
+                role = new() { ID = NextId(), DisplayName = "new role", Description = "", ColorType = ColorType.Color, Color = "FFFFFFFF", Index = Roles.Values.Max(r => r.Index) + 1 };
+                Roles[role.ID] = role;
+            }
+            PushRole(user.Id, new() { ID = role.ID, DisplayName = role.DisplayName, Description = role.Description, ColorType = role.ColorType, Color = role.Color, Index = role.Index, ServerPermissions = role.ServerPermissions });
+            return Json(role, RoleSTCContext.Default.RoleSTC);
+        });
+        v1.MapPatch("SocketRole", async (HttpContext context) =>
+        {
+            if (!Auth(context, out Account user))
+                return BadToken();
+            var request = await context.Body(RolePatchCTSContext.Default.RolePatchCTS);
+            RoleSTC role;
+            lock (Lock)
+            {
+                if (!Roles.TryGetValue(request.ID, out role))
+                    return Fail(ErrorCode.UnableToActOnData, "No such role", 404);
+                role.DisplayName = request.DisplayName ?? role.DisplayName;
+                role.Description = request.Description ?? role.Description;
+                role.Color = request.Color ?? role.Color;
+                role.ColorType = request.ColorType ?? role.ColorType;
+                role.Index = request.Index ?? role.Index;
+                role.ServerPermissions = request.ServerPermissions ?? role.ServerPermissions;
+            }
+            PushRole(user.Id, new() { ID = role.ID, DisplayName = request.DisplayName, Description = request.Description, ColorType = request.ColorType, Color = request.Color, Index = request.Index, ServerPermissions = request.ServerPermissions });
+            return Json(role, RoleSTCContext.Default.RoleSTC);
+        });
+
+        // Keys, avatars and profiles.
+        v1.MapGet("Keys/GetUserKey/{id}", (HttpContext context, long id) =>
+        {
+            lock (Lock)
+                return Users.TryGetValue(id, out var user) && user.Keys.Count > 0 ? Results.Text(user.Keys[^1].Id.ToString()) : Results.NotFound();
+        });
+        v1.MapGet("Keys/GetUserKeys/{id}", (HttpContext context, long id) =>
+        {
+            if (!Auth(context, out _))
+                return BadToken();
+            lock (Lock)
+                return Users.TryGetValue(id, out var user)
+                    ? Results.Text(new JsonArray([.. user.Keys.Select(k => new JsonObject() { ["id"] = k.Id, ["owner"] = id, ["encryption_type"] = (int)EncryptionType.RSA, ["key_data"] = k.Key })]).ToJsonString(), "application/json")
+                    : Results.NotFound();
+        });
+        v1.MapGet("socketuserprofile/Avatar/{id}", (long id) =>
+        {
+            lock (Lock)
+                return Users.TryGetValue(id, out var user) && user.Picture is not null ? Results.Bytes(user.Picture) : Results.NotFound();
+        });
+        v1.MapGet("socketprofile", (HttpContext context) =>
+        {
+            if (!Auth(context, out _))
+                return BadToken();
+            lock (Lock)
+                return Profiles.TryGetValue(context.LongHeader("id"), out var profile)
+                    ? Json(profile, ChannelProfileSTCContext.Default.ProfileSTC)
+                    : Fail(ErrorCode.UnableToActOnData, "No such profile", 404);
+        });
+        v1.MapGet("socketprofile/myprofiles", (HttpContext context) =>
+        {
+            if (!Auth(context, out Account user))
+                return BadToken();
+            lock (Lock)
+            {
+                long[] roles = Roles.Values.Where(r => r.Members.Contains(user.Id)).Select(r => r.ID).ToArray();
+                var mine = Profiles.Values.Where(p => p.Controllers.Contains(user.Id) || p.RoleControllers.Any(roles.Contains)).ToArray();
+                return Json(new ProfileListSTC() { Profiles = mine }, ProfileListSTCContext.Default.ProfileListSTC);
+            }
+        });
+        v1.MapGet("socketprofile/Avatar/{id}", (HttpContext context, long id) => Picture(context, id));
 
         // Offline data: the client's storage key kept encrypted by the server, keys left for the user, its offline key.
         v1.MapPost("OfflineData/Info", async (HttpContext context) =>

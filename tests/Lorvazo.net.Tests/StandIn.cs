@@ -36,6 +36,18 @@ internal static class StandIn
         return server;
     }
 
+    /// <summary>
+    /// A client on a new machine, logged in as a user of the stand-in (seed.json), its roles loaded.
+    /// </summary>
+    public static async Task<PublicServer> LogIn(string Username, string Password)
+    {
+        NewHome();
+        PublicServer server = await LorvazoClient.GetPublicServer(Public);
+        Assert.True(await server.Login(Username, Password, CancellationToken.None));
+        await Until(() => server.roles.Count > 0);
+        return server;
+    }
+
     public static async Task Until(Func<bool> Condition)
     {
         for (int i = 0; i < 100 && !Condition(); i++)

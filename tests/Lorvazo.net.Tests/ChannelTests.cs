@@ -1,0 +1,127 @@
+using Lorvazo.net.Structures.Public;
+using Xunit;
+
+namespace Lorvazo.net.Tests;
+
+/// <summary>
+/// Categories, channels and messages of a public server (P5-P7).
+/// </summary>
+public class ChannelTests
+{
+    private static readonly CancellationToken None = CancellationToken.None;
+
+    [Fact]
+    public async Task CategoriesGiveTheirParentChannelsInnerCategoriesAndOverrides()
+    {
+        PublicServer server = await StandIn.NewUser();
+        SocketChannel general = await server.User.GetSelectedChannel(None);
+        SocketCategory home = await general.GetParent();
+
+        Assert.Equal("Home", home.Name);
+        Assert.Equal("Everything on this server", home.Description);
+        Assert.Null(await home.GetParent());
+        Assert.Contains(await home.GetChannels(), c => c.ID == general.ID);
+        SocketCategory[] inner = await home.GetCategories();
+        Assert.Equal(["Staff", "Games"], inner.Select(c => c.Name));
+        SocketCategory staff = inner[0];
+        Assert.Same(home, await staff.GetParent());
+        Assert.Same(staff, await server.GetCategory<SocketCategory>(staff.ID, None));
+
+        RoleOverride[] roleOverrides = await staff.GetRoleOverrides();
+        Assert.Equal(["moderators", "restricted"], (await Task.WhenAll(roleOverrides.Select(o => o.GetRole()))).Select(r => r.DisplayName));
+        Assert.Equal([1, 0], roleOverrides.Select(o => (int)o.GoodPermissions));
+        UserOverride[] userOverrides = await staff.GetUserOverrides();
+        Assert.Equal([0, 1], userOverrides.Select(o => (int)o.GoodPermissions));
+        Assert.Equal([1, 0], userOverrides.Select(o => (int)o.BadPermissions));
+        Assert.Empty(await (await home.GetCategories())[1].GetUserOverrides());
+
+        var unknown = await Assert.ThrowsAnyAsync<Exception>(() => server.GetCategory<SocketCategory>(999999, None));
+        Assert.Equal("The server rejected your request", unknown.Message);
+    }
+
+    [Fact]
+    public async Task ChannelsAreMadeUnderACategoryAndGiveTheirPictureAndMembers()
+    {
+        PublicServer server = await StandIn.NewUser();
+        SocketChannel general = await server.User.GetSelectedChannel(None);
+        SocketCategory home = await general.GetParent();
+
+        SocketChannel news = await server.MakeChannel(home, "news", "What is new");
+        SocketChannel memes = await server.MakeChannel(home, "memes", "Fun");
+
+        Assert.NotEqual(news.ID, memes.ID);
+        PublicServer other = await StandIn.NewUser();
+        SocketChannel[] channels = await (await other.GetCategory<SocketCategory>(home.ID, None)).GetChannels();
+        Assert.Contains(channels, c => c.ID == news.ID && c.Name == "news" && c.Description == "What is new");
+        Assert.Contains(channels, c => c.ID == memes.ID && c.Name == "memes");
+        SocketChannel fetched = await other.GetChannel<SocketChannel>(memes.ID, None);
+        Assert.Equal(home.ID, (await fetched.GetParent()).ID);
+        Assert.Empty(await fetched.GetRoleOverrides());
+        Assert.Empty(await fetched.GetUserOverride());
+
+        using (Stream picture = await general.GetPicture(None))
+        {
+            using MemoryStream bytes = new();
+            await picture.CopyToAsync(bytes);
+            Assert.Equal(Convert.FromBase64String("iVBORw0KGgo="), bytes.ToArray());
+        }
+        await StandIn.Until(() => server.roles.Count > 0);
+        SocketUser[] members = await general.GetMembers();
+        Assert.Contains(members, m => m.Id == server.User.Id);
+        Assert.Contains(members, m => m.Id == server.OwnerID);
+
+        await Assert.ThrowsAnyAsync<Exception>(() => server.GetChannel<SocketChannel>(999999, None));
+    }
+
+    [Fact]
+    public async Task MessagesAreSentWithFilesReadBackAndReceivedByOthers()
+    {
+        PublicServer alice = await StandIn.NewUser();
+        PublicServer bob = await StandIn.NewUser();
+        List<SocketMessage> received = [];
+        bob.MessageReceived += m => { lock (received) received.Add(m); return Task.CompletedTask; };
+        SocketChannel channel = await alice.MakeChannel(await (await alice.User.GetSelectedChannel(None)).GetParent(), "chat", "");
+        string file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "notes.txt");
+        System.IO.File.WriteAllText(file, "some notes");
+
+        SocketMessage first = await channel.SendMessage("first", null, null, file, StandIn.Picture());
+        SocketMessage second = await channel.SendMessage("second é", null, null, Array.Empty<string>());
+        SocketMessage third = await channel.SendMessage("third", null, null, Array.Empty<string>());
+
+        Assert.Equal("first", first.Context);
+        Assert.Equal(2, first.FileIDs.Length);
+        Assert.Equal(alice.User.Id, first.AuthorID);
+        await StandIn.Until(() => received.Count(m => m.ChannelID == channel.ID) == 3);
+        SocketMessage got = received.First(m => m.ID == first.ID);
+        Assert.Equal("first", got.Context);
+        Assert.Equal(alice.User.Id, got.AuthorID);
+        Assert.Equal("notes.txt", got._Files[0].Name);
+        Assert.Equal(10, got._Files[0].Size);
+        Assert.Equal("second é", received.First(m => m.ID == second.ID).Context);
+
+        SocketChannel seen = await bob.GetChannel<SocketChannel>(channel.ID, None);
+        Assert.Equal(["first", "second é", "third"], (await seen.GetMessages(None, 50)).Select(m => m.Context));
+        Assert.Equal(["second é", "third"], (await seen.GetMessages(None, 2)).Select(m => m.Context));
+        var before = await seen.GetMessages(None, third, 50);
+        Assert.Equal(["first", "second é"], before.Select(m => m.Context));
+        Assert.Equal("notes.txt", before[0]._Files[0].Name);
+        Assert.Equal(2, before[0]._Files.Count);
+
+        await Assert.ThrowsAnyAsync<Exception>(() => seen.GetMessages(None, 0));
+        await Assert.ThrowsAnyAsync<Exception>(() => seen.GetMessages(None, 201));
+    }
+
+    [Fact]
+    public async Task AMessageIsSentAsAProfileItsUserControls()
+    {
+        PublicServer moderator = await StandIn.LogIn("moderator", "moderator-password");
+        ServerProfile profile = Assert.Single(await moderator.User.GetProfiles(None));
+        Assert.Equal("Announcements", profile.DisplayName);
+
+        SocketMessage message = await (await moderator.User.GetSelectedChannel(None)).SendMessage("news", null, profile, Array.Empty<string>());
+
+        Assert.Equal(profile.ID, message.ProfileID);
+        SocketChannel channel = await moderator.GetChannel<SocketChannel>(message.ChannelID, None);
+        Assert.Equal(profile.ID, (await channel.GetMessages(None, 1))[0].ProfileID);
+    }
+}
