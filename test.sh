@@ -4,7 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 pem=$(mktemp -u /tmp/lorvazo-test-XXXXXX.pem)
 dotnet build stubs/LorvazoServer
-dotnet stubs/LorvazoServer/bin/Debug/net10.0/LorvazoServer.dll --PublicPort=6443 --MainPort=6444 --CertificateFile="$pem" --Public:Seed=tests/Lorvazo.net.Tests/seed.json &
+dotnet stubs/LorvazoServer/bin/Debug/net10.0/LorvazoServer.dll --PublicPort=6443 --MainPort=6444 --CertificateFile="$pem" --Public:Seed=tests/Lorvazo.net.Tests/seed.json --Main:Seed=tests/Lorvazo.net.Tests/seed-main.json &
 server=$!
 trap 'kill $server; rm -f "$pem"' EXIT
 for _ in $(seq 60); do

@@ -12,7 +12,7 @@ namespace JacobTechEncryption.Encryption
         public static readonly Encoding[] Encoders = [Encoding.UTF8, Encoding.Unicode, new Base64UrlEncoding()];
 
         /// <summary>
-        /// Text is base64url, bytes are what it stands for.
+        /// Text travels as the base64url form of its UTF-8 bytes.
         /// </summary>
         private class Base64UrlEncoding : Encoding
         {
@@ -23,7 +23,7 @@ namespace JacobTechEncryption.Encryption
                 b.CopyTo(bytes, byteIndex);
                 return b.Length;
             }
-            public override byte[] GetBytes(string s) => System.Buffers.Text.Base64Url.DecodeFromChars(s);
+            public override byte[] GetBytes(string s) => ASCII.GetBytes(System.Buffers.Text.Base64Url.EncodeToString(UTF8.GetBytes(s)));
             public override int GetCharCount(byte[] bytes, int index, int count) => GetString(bytes, index, count).Length;
             public override int GetChars(byte[] bytes, int byteIndex, int byteCount, char[] chars, int charIndex)
             {
@@ -31,9 +31,9 @@ namespace JacobTechEncryption.Encryption
                 s.CopyTo(0, chars, charIndex, s.Length);
                 return s.Length;
             }
-            public override string GetString(byte[] bytes, int index, int count) => System.Buffers.Text.Base64Url.EncodeToString(bytes.AsSpan(index, count));
-            public override int GetMaxByteCount(int charCount) => charCount;
-            public override int GetMaxCharCount(int byteCount) => (byteCount + 2) / 3 * 4;
+            public override string GetString(byte[] bytes, int index, int count) => UTF8.GetString(System.Buffers.Text.Base64Url.DecodeFromChars(ASCII.GetString(bytes, index, count)));
+            public override int GetMaxByteCount(int charCount) => (charCount * 3 + 2) / 3 * 4;
+            public override int GetMaxCharCount(int byteCount) => byteCount;
         }
     }
 
@@ -53,12 +53,13 @@ namespace JacobTechEncryption.Encryption
         public static string Decrypt(byte[] Data, string PrivateKey, EncoderType Encoder) => Generic.Encoders[Encoder.AsShort()].GetString(Decrypt(Data, PrivateKey, true));
 
         /// <summary>
-        /// Encrypts data of any length, one block at a time.
+        /// Encrypts data of any length, one block at a time; a private key serves too (its public half is used).
         /// </summary>
         public static byte[] Encrypt(byte[] Data, string PublicKey, bool OAEP)
         {
             using var rsa = System.Security.Cryptography.RSA.Create();
-            rsa.ImportSubjectPublicKeyInfo(Convert.FromBase64String(PublicKey), out _);
+            try { rsa.ImportSubjectPublicKeyInfo(Convert.FromBase64String(PublicKey), out _); }
+            catch (CryptographicException) { rsa.ImportPkcs8PrivateKey(Convert.FromBase64String(PublicKey), out _); }
             int size = rsa.KeySize / 8, block = size - (OAEP ? 42 : 11);
             using MemoryStream output = new();
             for (int i = 0; i < Data.Length || i == 0; i += block)

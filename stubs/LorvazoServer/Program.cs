@@ -30,5 +30,7 @@ WebApplication Host(int port)
 
 var publicServer = Host(int.Parse(config["PublicPort"]));
 new PublicServer(config.GetSection("Public")).Map(publicServer);
-Console.WriteLine($"Lorvazo stand-in: public server https://localhost:{config["PublicPort"]}, certificate {pem}");
-await publicServer.RunAsync();
+var mainServer = Host(int.Parse(config["MainPort"]));
+new MainServer(config.GetSection("Main")).Map(mainServer);
+Console.WriteLine($"Lorvazo stand-in: public server https://localhost:{config["PublicPort"]}, main server https://localhost:{config["MainPort"]}, certificate {pem}");
+await Task.WhenAll(publicServer.RunAsync(), mainServer.RunAsync());

@@ -10,6 +10,7 @@ namespace Lorvazo.net.Tests;
 internal static class StandIn
 {
     public static string Public => Environment.GetEnvironmentVariable("LORVAZO_PUBLIC_SERVER") ?? "localhost:5443";
+    public static string Main => Environment.GetEnvironmentVariable("LORVAZO_MAIN_SERVER") ?? "localhost:5444";
 
     /// <summary>
     /// A new machine: an empty HOME, so the next server made has its own storage.
@@ -45,6 +46,19 @@ internal static class StandIn
         PublicServer server = await LorvazoClient.GetPublicServer(Public);
         Assert.True(await server.Login(Username, Password, CancellationToken.None));
         await Until(() => server.roles.Count > 0);
+        return server;
+    }
+
+    /// <summary>
+    /// A client of the main server on a new machine, logged in with an email and a password; the account is made first if <paramref name="Create"/>.
+    /// </summary>
+    public static async Task<MainServer> MainUser(string Email, string Password = "password", bool Create = false)
+    {
+        NewHome();
+        MainServer server = LorvazoClient.GetMainServer(Main);
+        if (Create)
+            await Task.Run(() => server.CreateAccount(Email, Password, "Display", Picture(), CancellationToken.None));
+        else await Task.Run(() => server.Login(Email, Password, CancellationToken.None));
         return server;
     }
 

@@ -379,6 +379,7 @@ namespace Lorvazo.net
             if (a != null)
             {
                 a.Server = this;
+                a.decrypt(EncryptionHandler.GetChannelKey(a.ChannelID), CancellationToken);
                 return a;
             }
             throw new Exception("Server did not return a message");
@@ -506,6 +507,7 @@ namespace Lorvazo.net
                             var msg = JsonSerializer.Deserialize<MainSocketMessage>(e.Data);
                             if (msg != null)
                             {
+                                msg.Server = this;
                                 msg.decrypt(EncryptionHandler.GetChannelKey(msg.ChannelID), CancellationToken.None);
                                 MessageReceived(msg);
                             }

@@ -2,7 +2,6 @@ using Lorvazo.net.Enums.Main;
 using Lorvazo.net.Interfaces;
 using Lorvazo.net.JsonTypes.WSS;
 using Lorvazo.Shared.PublicServers.V1.ServerToClient.HTTP;
-using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -20,15 +19,18 @@ namespace Lorvazo.net.Structures.Main
         public ChannelType Type { get; internal set; }
         [JsonPropertyName("members"), JsonInclude]
         public long[] MemberIdList { get; internal set; }
+        [JsonIgnore]
         public MainServer Server { get; internal set; }
+        [JsonIgnore]
         public IReadOnlyList<IUser> Members => MemberIdList.Select(m => (IUser)Server.GetUser<MainSocketUserBase>(m, CancellationToken.None).Result).ToList();
 
         /// <summary>
         /// Makes a new key for this channel and sends it to the other members, each encrypted with their public key.
+        /// The key is an RSA private key: messages and files are AES-encrypted with it, file names RSA-encrypted.
         /// </summary>
         public async Task StartKeyProcessAsync(CancellationToken CancellationToken)
         {
-            string key = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32));
+            string key = JacobTechEncryption.Encryption.RSA.GenerateKeys().PrivateKey;
             Server.EncryptionHandler.SetChannelKey(Id, key);
             foreach (long member in MemberIdList.Where(m => m != Server.User.Id))
             {

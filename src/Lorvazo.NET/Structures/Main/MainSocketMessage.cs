@@ -41,6 +41,7 @@ namespace Lorvazo.net.Structures.Main
                 for (int i = 0; i < Files.Length; i++)
                 {
                     Files[i].key = key;
+                    Files[i].Server = Server;
                     Files[i].decrypt();
                 }
             }

@@ -10,6 +10,7 @@ namespace Lorvazo.net.Structures.Main
     /// </summary>
     public class MainSocketUserBase : STC, IUser
     {
+        [JsonIgnore]
         public MainServer Server { get; internal set; }
         [JsonPropertyName("id"), JsonInclude]
         public long Id { get; internal set; }

@@ -29,7 +29,7 @@ public class File : STC
     {
         string path = System.IO.Path.GetTempFileName();
         await Server.GetFromServer("SocketMessage/GetFile/" + Id, path, CancellationToken);
-        var k = key == 0 ? Server.EncryptionHandler.MyPublicKey : "";
+        var k = key == 0 ? this.key : Server.EncryptionHandler.GetChannelKey(key);
         JacobTechEncryption.Encryption.AES.DecryptToFile(System.IO.File.ReadAllBytes(path), k, Loc);
     }
     public void SetFile(string path)

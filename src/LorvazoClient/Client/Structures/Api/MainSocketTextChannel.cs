@@ -43,7 +43,7 @@ namespace Lorvazo.net.Structures.Main
                 {
                     M.Messages = Array.Empty<MainSocketMessage>();
                 }
-                Parallel.ForEach(M.Messages, new ParallelOptions { MaxDegreeOfParallelism = maxThreads }, i => { i.decrypt(key, CancellationToken); });
+                Parallel.ForEach(M.Messages, new ParallelOptions { MaxDegreeOfParallelism = maxThreads }, i => { i.Server = Server; i.decrypt(key, CancellationToken); });
                 key = null;
                 return await Task.FromResult(M.Messages.ToList().AsReadOnly());
             }
@@ -75,7 +75,7 @@ namespace Lorvazo.net.Structures.Main
                 {
                     M.Messages = Array.Empty<MainSocketMessage>();
                 }
-                Parallel.ForEach(M.Messages, new ParallelOptions { MaxDegreeOfParallelism = maxThreads }, i => { i.decrypt(key, CancellationToken); });
+                Parallel.ForEach(M.Messages, new ParallelOptions { MaxDegreeOfParallelism = maxThreads }, i => { i.Server = Server; i.decrypt(key, CancellationToken); });
                 key = null;
                 Console.WriteLine($"Messages decrypted in {(DateTime.Now - startTime).TotalSeconds}");
                 return await Task.FromResult(M.Messages.ToList().AsReadOnly());
@@ -109,6 +109,7 @@ namespace Lorvazo.net.Structures.Main
                     File? file = Files[i];
                     if (file != null)
                     {
+                        file.Server = Server;
                         ids.Add(await file.Upload(key, CancellationToken));
                         Files[i] = null;
                     }
