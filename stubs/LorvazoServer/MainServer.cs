@@ -14,21 +14,17 @@ using static LorvazoServer.Http;
 
 namespace LorvazoServer;
 
-class MainServer
+class MainServer : StandInServer<MainServer.User>
 {
     /// <summary>
     /// The main server's websocket message types, as the library numbers them.
     /// </summary>
     enum DataType { Message_Create, Status_Update, Friend_Request_Result, Friend_Request, Login = 9, Error, Key_Exchange }
 
-    class Account
+    public class User : Account
     {
-        public long Id;
-        public string Email, Password, DisplayName, OfflineKey;
-        public byte[] Picture;
-        public UserStatus Status;
+        public string Email;
         public HashSet<long> Friends = [], RequestsOut = [];
-        public List<(long Id, string Key)> Keys = [];
     }
 
     class Channel
@@ -49,17 +45,10 @@ class MainServer
         public SeedGroup[] Groups { get; set; } = [];
     }
 
-    private readonly object Lock = new();
-    private readonly (string Public, string Private) Keys = RSA.GenerateKeys();
-    private long LastId;
-    private readonly Dictionary<long, Account> Users = [];
-    private readonly Dictionary<string, long> LoginTokens = [], ApiTokens = [];
     private readonly Dictionary<long, Channel> Channels = [];
     private readonly List<Message> Messages = [];
     private readonly Dictionary<long, (string Name, byte[] Data)> Files = [];
-    private readonly List<Session> Sessions = [];
 
-    private long NextId() => Interlocked.Increment(ref LastId);
 
     public MainServer(IConfiguration Config)
     {
@@ -69,7 +58,7 @@ class MainServer
         foreach (var u in seed.Users)
         {
             long id = NextId();
-            Users[id] = new() { Id = id, Email = u.Email, DisplayName = u.Email, Password = Convert.ToBase64String(Rfc2898DeriveBytes.Pbkdf2(Encoding.Unicode.GetBytes(u.Password), Encoding.UTF8.GetBytes("Lorvazo1"), 10000, HashAlgorithmName.SHA256, 32)) };
+            Users[id] = new() { Id = id, Email = u.Email, DisplayName = u.Email, Password = Hash(u.Password) };
         }
         long Id(string Email) => Users.Values.Single(u => u.Email == Email).Id;
         foreach (var g in seed.Groups)
@@ -79,15 +68,7 @@ class MainServer
         }
     }
 
-    private bool Auth(HttpContext Context, out Account User)
-    {
-        lock (Lock)
-        {
-            User = null;
-            return Context.Header("token") is string token && ApiTokens.TryGetValue(token, out long id) && Users.TryGetValue(id, out User);
-        }
-    }
-    private static IResult BadToken() => Fail(ErrorCode.ExpiredOrInvalidToken, "Missing or bad token", 401);
+    protected override ErrorCode BadTokenCode => ErrorCode.ExpiredOrInvalidToken;
 
     private void Push(IEnumerable<long> To, JsonObject Message)
     {
@@ -97,21 +78,9 @@ class MainServer
             _ = session.Send(Message.DeepClone());
     }
 
-    private IResult Login(Account User, string Key)
-    {
-        string token = NewToken(User.Id);
-        lock (Lock)
-        {
-            LoginTokens[token] = User.Id;
-            if (!string.IsNullOrEmpty(Key))
-                User.Keys.Add((NextId(), Key));
-        }
-        return Json(new LoginSTC() { Token = token }, LoginSTCContext.Default.LoginSTC);
-    }
-
     private string Email(HttpContext Context) => JacobTechEncryption.Encryption.Generic.Encoders[(int)EncoderType.Base64_Url].GetString(RSA.Decrypt(Convert.FromBase64String(Context.Header("email")), Keys.Private, false));
 
-    private static JsonObject UserJson(Account User, Account Asker) => new()
+    private static JsonObject UserJson(User User, User Asker) => new()
     {
         ["id"] = User.Id,
         ["username"] = User.DisplayName,
@@ -133,7 +102,7 @@ class MainServer
     /// <summary>
     /// Makes the two users friends, with a direct channel between them.
     /// </summary>
-    private Channel Befriend(Account A, Account B)
+    private Channel Befriend(User A, User B)
     {
         A.RequestsOut.Remove(B.Id);
         B.RequestsOut.Remove(A.Id);
@@ -147,13 +116,13 @@ class MainServer
     public void Map(WebApplication App)
     {
         var v1 = App.MapGroup("/v1");
-        v1.MapGet("Keys/PublicKey", () => Keys.Public);
+        MapKeys(v1);
         v1.MapGet("Login", (HttpContext context) =>
         {
             if (context.Header("email") is null || context.Header("password") is not string password)
                 return Fail(ErrorCode.MissingOptionalData, "An email and a password are needed", 400);
             string email = Email(context);
-            Account user;
+            User user;
             lock (Lock) user = Users.Values.FirstOrDefault(u => u.Email == email);
             return user is null || user.Password != password ? Fail(ErrorCode.Forbidden, "Wrong email or password", 403) : Login(user, context.Header("key"));
         });
@@ -163,7 +132,7 @@ class MainServer
                 return Fail(ErrorCode.MissingOptionalData, "An email, a password and a username are needed", 400);
             string email = Email(context);
             byte[] picture = await context.Bytes();
-            Account user;
+            User user;
             lock (Lock)
             {
                 if (Users.Values.Any(u => u.Email == email))
@@ -210,14 +179,14 @@ class MainServer
 
         v1.MapGet("socketuser", (HttpContext context) =>
         {
-            if (!Auth(context, out Account asker))
+            if (!Auth(context, out User asker))
                 return BadToken();
             lock (Lock)
-                return Users.TryGetValue(context.LongHeader("id"), out Account user) ? Answer(UserJson(user, asker)) : Fail(ErrorCode.WrongServerOrBadUrl, "No such user", 404);
+                return Users.TryGetValue(context.LongHeader("id"), out User user) ? Answer(UserJson(user, asker)) : Fail(ErrorCode.WrongServerOrBadUrl, "No such user", 404);
         });
         v1.MapPost("SocketUserProfile/Status", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             var request = await context.Body(StatusUpdateCTSContext.Default.StatusUpdateCTS);
             UserStatus before;
@@ -235,32 +204,23 @@ class MainServer
             : BadToken());
         v1.MapPost("Keys/SetOfflineKey", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             string key = Encoding.UTF8.GetString(await context.Bytes());
             lock (Lock) user.OfflineKey = key;
             return Ok();
         });
-        v1.MapGet("Keys/GetUserKeys/{id}", (HttpContext context, long id) =>
-        {
-            if (!Auth(context, out _))
-                return BadToken();
-            lock (Lock)
-                return Users.TryGetValue(id, out var user)
-                    ? Results.Text(new JsonArray([.. user.Keys.Select(k => new JsonObject() { ["id"] = k.Id, ["owner"] = id, ["encryption_type"] = (int)EncryptionType.RSA, ["key_data"] = k.Key })]).ToJsonString(), "application/json")
-                    : Results.NotFound();
-        });
 
         // Friends: a request goes to the user whose code (id) hashes to the one sent; an answer of yes makes a direct channel.
         v1.MapPost("FriendRequest", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             string code = (string)(await JsonNode.ParseAsync(context.Request.Body))["code"];
             JsonObject answer;
             lock (Lock)
             {
-                Account target = Users.Values.FirstOrDefault(u => u.Id != user.Id && Convert.ToBase64String(SHA256.HashData(Encoding.Unicode.GetBytes(u.Id.ToString()))) == code);
+                User target = Users.Values.FirstOrDefault(u => u.Id != user.Id && Convert.ToBase64String(SHA256.HashData(Encoding.Unicode.GetBytes(u.Id.ToString()))) == code);
                 if (target is null || user.RequestsOut.Contains(target.Id) || user.Friends.Contains(target.Id))
                     return Fail(ErrorCode.Forbidden, "There is a request already, or no such user", 403);
                 if (target.RequestsOut.Contains(user.Id))
@@ -277,14 +237,14 @@ class MainServer
         });
         v1.MapPost("FriendRequestResult", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             JsonNode request = await JsonNode.ParseAsync(context.Request.Body);
             long from = (long)request["id"];
             bool result = (bool)request["result"];
             lock (Lock)
             {
-                if (!Users.TryGetValue(from, out Account requester) || !requester.RequestsOut.Remove(user.Id))
+                if (!Users.TryGetValue(from, out User requester) || !requester.RequestsOut.Remove(user.Id))
                     return Fail(ErrorCode.Forbidden, "There is no such request", 403);
                 if (!result)
                     return Answer(new JsonObject() { ["id"] = from, ["result"] = false });
@@ -297,21 +257,21 @@ class MainServer
         // Channels, messages and files: only for the channel's members.
         v1.MapGet("SocketChannel/Get/{id}", (HttpContext context, long id) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             lock (Lock)
                 return Channels.TryGetValue(id, out var channel) && channel.Members.Contains(user.Id) ? Answer(ChannelJson(channel)) : Fail(ErrorCode.Forbidden, "Not a channel of yours", 403);
         });
         v1.MapGet("SocketChannel/GetPicture", (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             lock (Lock)
                 return Channels.TryGetValue(context.LongHeader("id"), out var channel) && channel.Members.Contains(user.Id) && channel.Picture is not null ? Results.Bytes(channel.Picture) : Results.NotFound();
         });
         v1.MapPost("socketmessage", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             var request = await context.Body(MessageCTSContext.Default.MessageCTS);
             Message message;
@@ -332,7 +292,7 @@ class MainServer
         });
         v1.MapGet("socketmessage", (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             lock (Lock)
                 return Messages.FirstOrDefault(m => m.Id == context.LongHeader("msg_id")) is Message message && Channels[message.Channel].Members.Contains(user.Id)
@@ -341,7 +301,7 @@ class MainServer
         });
         v1.MapGet("SocketBulkMessage", (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             long channel = context.LongHeader("channel_id") is long c and not 0 ? c : context.LongHeader("id"), before = context.LongHeader("mostrecentid");
             int count = (int)context.LongHeader("messages");

@@ -5,6 +5,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.Json.Serialization.Metadata;
 using JacobTechEncryption.Enums;
 using Lorvazo.Shared.PublicServers.V1.ClientToServer.HTTP;
 using Lorvazo.Shared.PublicServers.V1.Enums;
@@ -15,27 +16,18 @@ using static LorvazoServer.Http;
 
 namespace LorvazoServer;
 
-class PublicServer
+class PublicServer : StandInServer<PublicServer.User>
 {
-    class Account
+    public class User : Account
     {
-        public long Id;
-        public string Username, Password, DisplayName;
-        public byte[] Picture;
-        public UserStatus Status;
+        public string Username;
         public long SelectedChannel;
-        public string OfflineKey;
         public List<string> OfflineData = [];
-        public List<(long Id, string Key)> Keys = [];
     }
 
     private readonly IConfiguration Config;
-    private readonly object Lock = new();
-    private readonly (string Public, string Private) Keys = RSA.GenerateKeys();
-    private long LastId;
     private readonly long Owner, RootCategory, FirstChannel, DefaultRole;
-    private readonly Dictionary<long, Account> Users = [];
-    private readonly Dictionary<string, long> LoginTokens = [], ApiTokens = [], SessionTokens = [];
+    private readonly Dictionary<string, long> SessionTokens = [];
     private readonly Dictionary<long, (long User, string Password)> Storages = [];
     private readonly Dictionary<long, CategorySTC> Categories = [];
     private readonly Dictionary<long, ChannelSTC> Channels = [];
@@ -44,9 +36,7 @@ class PublicServer
     private readonly Dictionary<long, byte[]> Pictures = [];
     private readonly List<MessageSTC> Messages = [];
     private readonly Dictionary<long, (FileSTC Info, byte[] Data)> Files = [];
-    private readonly List<Session> Sessions = [];
 
-    private long NextId() => Interlocked.Increment(ref LastId);
     private static string Text(string Value) => Convert.ToBase64String(Encoding.UTF8.GetBytes(Value));
 
     /// <summary>
@@ -89,7 +79,7 @@ class PublicServer
     {
         foreach (var u in Seed.Users)
         {
-            var user = new Account() { Id = NextId(), Username = u.Username, Password = Hash(u.Password), DisplayName = u.Username, SelectedChannel = FirstChannel };
+            var user = new User() { Id = NextId(), Username = u.Username, Password = Hash(u.Password), DisplayName = u.Username, SelectedChannel = FirstChannel };
             Users[user.Id] = user;
             Roles[DefaultRole].Members = [.. Roles[DefaultRole].Members, user.Id];
         }
@@ -123,20 +113,8 @@ class PublicServer
             Pictures[FirstChannel] = Convert.FromBase64String(Seed.ChannelPicture);
     }
 
-    /// <summary>
-    /// A password hashed as the clients send it (PBKDF2, password version 1).
-    /// </summary>
-    private static string Hash(string Password) => Convert.ToBase64String(Rfc2898DeriveBytes.Pbkdf2(Encoding.Unicode.GetBytes(Password), Encoding.UTF8.GetBytes("Lorvazo1"), 10000, HashAlgorithmName.SHA256, 32));
 
-    private bool Auth(HttpContext Context, out Account User)
-    {
-        lock (Lock)
-        {
-            User = null;
-            return Context.Header("token") is string token && ApiTokens.TryGetValue(token, out long id) && Users.TryGetValue(id, out User);
-        }
-    }
-    private static IResult BadToken() => Fail(ErrorCode.InvalidToken, "Missing or bad token", 401);
+    protected override ErrorCode BadTokenCode => ErrorCode.InvalidToken;
 
     /// <summary>
     /// Pushes an event to every session but those of <paramref name="From"/>.
@@ -149,22 +127,18 @@ class PublicServer
             _ = session.Send(new JsonObject() { ["type"] = (int)Type, ["data"] = JsonNode.Parse(Data) });
     }
 
-    /// <summary>
-    /// A login token for the websocket login, and the key the client logged in with kept as its newest public key.
-    /// </summary>
-    private IResult Login(Account User, string Key)
-    {
-        string token = NewToken(User.Id);
-        lock (Lock)
-        {
-            LoginTokens[token] = User.Id;
-            if (!string.IsNullOrEmpty(Key))
-                User.Keys.Add((NextId(), Key));
-        }
-        return Json(new LoginSTC() { Token = token }, LoginSTCContext.Default.LoginSTC);
-    }
-
     private void PushRole(long From, RoleEvent Role) => Push(From, DataType.Role, JsonSerializer.Serialize(Role, RoleEventContext.Default.RoleEvent));
+
+    /// <summary>
+    /// An item by its id, for a logged-in user.
+    /// </summary>
+    private IResult Find<T>(HttpContext Context, Dictionary<long, T> Items, long Id, JsonTypeInfo<T> Type, string What)
+    {
+        if (!Auth(Context, out _))
+            return BadToken();
+        lock (Lock)
+            return Items.TryGetValue(Id, out T item) ? Json(item, Type) : Fail(ErrorCode.UnableToActOnData, "No such " + What, 404);
+    }
 
     private IResult Picture(HttpContext Context, long Id)
     {
@@ -176,7 +150,7 @@ class PublicServer
 
     private string Decrypt(string Value) => RSA.Decrypt(Convert.FromBase64String(Value), Keys.Private, EncoderType.UTF8);
 
-    private SocketUserSTC UserSTC(Account User) => new()
+    private SocketUserSTC UserSTC(User User) => new()
     {
         ID = User.Id,
         RoleIds = Roles.Values.Where(r => r.Members.Contains(User.Id)).Select(r => r.ID).ToArray(),
@@ -187,6 +161,7 @@ class PublicServer
     public void Map(WebApplication App)
     {
         var v1 = App.MapGroup("/v1");
+        MapKeys(v1);
         v1.MapGet("socketserver", (HttpContext context) => Json(new ServerInfoSTC()
         {
             Name = Config["Name"],
@@ -195,14 +170,13 @@ class PublicServer
             WSSv4Address = $"wss://{context.Request.Host}/v1/wss",
             Owner = Owner
         }, ServerInfoSTCContext.Default.ServerInfoSTC));
-        v1.MapGet("Keys/PublicKey", () => Keys.Public);
 
         v1.MapGet("SocketAccount", (HttpContext context) =>
         {
             if (context.Header("username") is not string username || context.Header("password") is not string password)
                 return Fail(ErrorCode.MissingHeader, "A username and a password are needed", 400);
             username = Decrypt(username);
-            Account user;
+            User user;
             lock (Lock) user = Users.Values.FirstOrDefault(u => u.Username == username);
             if (user is null || user.Password != password)
                 return Fail(ErrorCode.Unauthorized, "Wrong username or password", 401);
@@ -214,7 +188,7 @@ class PublicServer
                 return Fail(ErrorCode.MissingHeader, "A username, a password and a display name are needed", 400);
             username = Decrypt(username);
             byte[] picture = await context.Bytes();
-            Account user;
+            User user;
             lock (Lock)
             {
                 if (Users.Values.Any(u => u.Username == username))
@@ -229,7 +203,7 @@ class PublicServer
         {
             if (context.Header("token") is not string token)
                 return Fail(ErrorCode.MissingHeader, "A session token is needed", 400);
-            Account user = null;
+            User user = null;
             lock (Lock)
                 if (SessionTokens.TryGetValue(Decrypt(token), out long id))
                     user = Users[id];
@@ -269,13 +243,13 @@ class PublicServer
             if (!Auth(context, out _))
                 return BadToken();
             lock (Lock)
-                return Users.TryGetValue(context.LongHeader("id"), out Account user)
+                return Users.TryGetValue(context.LongHeader("id"), out User user)
                     ? Json(UserSTC(user), SocketUserSTCContext.Default.SocketUserSTC)
                     : Fail(ErrorCode.UnableToActOnData, "No such user", 404);
         });
         v1.MapPost("SocketUserProfile/Status", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             var request = await context.Body(StatusUpdateCTSContext.Default.StatusUpdateCTS);
             UserStatus before;
@@ -292,24 +266,8 @@ class PublicServer
         });
 
         // Categories, channels, messages and files.
-        v1.MapGet("SocketCategory", (HttpContext context) =>
-        {
-            if (!Auth(context, out _))
-                return BadToken();
-            lock (Lock)
-                return Categories.TryGetValue(context.LongHeader("id"), out var category)
-                    ? Json(category, CategorySTCContext.Default.CategorySTC)
-                    : Fail(ErrorCode.UnableToActOnData, "No such category", 404);
-        });
-        v1.MapGet("SocketChannel", (HttpContext context) =>
-        {
-            if (!Auth(context, out _))
-                return BadToken();
-            lock (Lock)
-                return Channels.TryGetValue(context.LongHeader("id"), out var channel)
-                    ? Json(channel, ChannelSTCContext.Default.ChannelSTC)
-                    : Fail(ErrorCode.UnableToActOnData, "No such channel", 404);
-        });
+        v1.MapGet("SocketCategory", (HttpContext context) => Find(context, Categories, context.LongHeader("id"), CategorySTCContext.Default.CategorySTC, "category"));
+        v1.MapGet("SocketChannel", (HttpContext context) => Find(context, Channels, context.LongHeader("id"), ChannelSTCContext.Default.ChannelSTC, "channel"));
         v1.MapPost("SocketChannel", async (HttpContext context) =>
         {
             if (!Auth(context, out _))
@@ -361,7 +319,7 @@ class PublicServer
         });
         v1.MapPost("socketmessage", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             var request = await context.Body(MessageCTSContext.Default.MessageCTS);
             MessageSTC message;
@@ -409,18 +367,10 @@ class PublicServer
         });
 
         // Roles.
-        v1.MapGet("SocketRole", (HttpContext context) =>
-        {
-            if (!Auth(context, out _))
-                return BadToken();
-            lock (Lock)
-                return long.TryParse(context.Request.Query["id"], out long id) && Roles.TryGetValue(id, out var role)
-                    ? Json(role, RoleSTCContext.Default.RoleSTC)
-                    : Fail(ErrorCode.UnableToActOnData, "No such role", 404);
-        });
+        v1.MapGet("SocketRole", (HttpContext context, long id) => Find(context, Roles, id, RoleSTCContext.Default.RoleSTC, "role"));
         v1.MapPost("SocketRole", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             await context.Body(RolePostCTSContext.Default.RolePostCTS);
             RoleSTC role;
@@ -434,7 +384,7 @@ class PublicServer
         });
         v1.MapPatch("SocketRole", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             var request = await context.Body(RolePatchCTSContext.Default.RolePatchCTS);
             RoleSTC role;
@@ -459,32 +409,15 @@ class PublicServer
             lock (Lock)
                 return Users.TryGetValue(id, out var user) && user.Keys.Count > 0 ? Results.Text(user.Keys[^1].Id.ToString()) : Results.NotFound();
         });
-        v1.MapGet("Keys/GetUserKeys/{id}", (HttpContext context, long id) =>
-        {
-            if (!Auth(context, out _))
-                return BadToken();
-            lock (Lock)
-                return Users.TryGetValue(id, out var user)
-                    ? Results.Text(new JsonArray([.. user.Keys.Select(k => new JsonObject() { ["id"] = k.Id, ["owner"] = id, ["encryption_type"] = (int)EncryptionType.RSA, ["key_data"] = k.Key })]).ToJsonString(), "application/json")
-                    : Results.NotFound();
-        });
         v1.MapGet("socketuserprofile/Avatar/{id}", (long id) =>
         {
             lock (Lock)
                 return Users.TryGetValue(id, out var user) && user.Picture is not null ? Results.Bytes(user.Picture) : Results.NotFound();
         });
-        v1.MapGet("socketprofile", (HttpContext context) =>
-        {
-            if (!Auth(context, out _))
-                return BadToken();
-            lock (Lock)
-                return Profiles.TryGetValue(context.LongHeader("id"), out var profile)
-                    ? Json(profile, ChannelProfileSTCContext.Default.ProfileSTC)
-                    : Fail(ErrorCode.UnableToActOnData, "No such profile", 404);
-        });
+        v1.MapGet("socketprofile", (HttpContext context) => Find(context, Profiles, context.LongHeader("id"), ChannelProfileSTCContext.Default.ProfileSTC, "profile"));
         v1.MapGet("socketprofile/myprofiles", (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             lock (Lock)
             {
@@ -498,7 +431,7 @@ class PublicServer
         // Offline data: the client's storage key kept encrypted by the server, keys left for the user, its offline key.
         v1.MapPost("OfflineData/Info", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             var request = await context.Body(StorageInfoCTSContext.Default.StorageInfoCTS);
             long id = NextId();
@@ -507,7 +440,7 @@ class PublicServer
         });
         v1.MapGet("OfflineData/Info", (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             long id = context.LongHeader("storage_id");
             lock (Lock)
@@ -517,7 +450,7 @@ class PublicServer
         });
         v1.MapPatch("OfflineData/Info", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             var request = await context.Body(StorageInfoCTSContext.Default.StorageInfoCTS);
             long id = context.LongHeader("storage_id");
@@ -531,7 +464,7 @@ class PublicServer
         });
         v1.MapGet("OfflineData", (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             lock (Lock)
             {
@@ -542,7 +475,7 @@ class PublicServer
         });
         v1.MapPost("Keys/SetOfflineKey", async (HttpContext context) =>
         {
-            if (!Auth(context, out Account user))
+            if (!Auth(context, out User user))
                 return BadToken();
             var request = await context.Body(KeyPostCTSContext.Default.KeyPostCTS);
             lock (Lock) user.OfflineKey = Encoding.UTF8.GetString(Convert.FromBase64String(request.Data));
