@@ -159,11 +159,14 @@ class MainServer : StandInServer<MainServer.User>
                         if (LoginTokens.Remove((string)message["token"] ?? "", out long id))
                         {
                             ApiTokens[api = NewToken(id)] = id;
-                            Sessions.Add(session = new Session(socket, id));
+                            session = new Session(socket, id);
                         }
+                    // The login answer goes first; events only after it.
                     await (session ?? new Session(socket, 0)).Send(session is null
                         ? new JsonObject() { ["type"] = (int)DataType.Error, ["error"] = "Bad login token" }
                         : new JsonObject() { ["type"] = (int)DataType.Login, ["token"] = api });
+                    if (session is not null)
+                        lock (Lock) Sessions.Add(session);
                 }
                 else if ((int?)message["type"] == (int)DataType.Key_Exchange && (long?)message["to"] is long to)
                 {

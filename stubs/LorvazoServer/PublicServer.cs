@@ -228,11 +228,13 @@ class PublicServer : StandInServer<PublicServer.User>
                             api = NewToken(id);
                             ApiTokens[api] = id;
                             SessionTokens[sessionToken] = id;
-                            Sessions.Add(session = new Session(socket, id));
+                            session = new Session(socket, id);
                         }
                     if (session is null)
                         break;
+                    // The login answer goes first; events only after it.
                     await session.Send(new JsonObject() { ["type"] = (int)DataType.Login, ["token"] = api, ["session_token"] = sessionToken });
+                    lock (Lock) Sessions.Add(session);
                 }
             }
             lock (Lock) Sessions.Remove(session);

@@ -13,5 +13,8 @@ internal static class TestHome
         string home = Directory.CreateTempSubdirectory("lorvazo-tests-").FullName;
         Environment.SetEnvironmentVariable("HOME", home);
         Directory.SetCurrentDirectory(home);
+        // Every client left from earlier tests handles the events the stand-in pushes, some by blocking a pool thread
+        // (synchronous GetUser, GetRole(..).Result): many clients in one process need more threads at once than the pool's slow growth gives.
+        ThreadPool.SetMinThreads(100, 100);
     }
 }
