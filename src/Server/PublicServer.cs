@@ -104,7 +104,7 @@ namespace Lorvazo.net
                     var id = long.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(Token.Split('.')[0])));
                     User = await GetUser<SocketAppUser>(id, CancellationToken);
                     ConnectionStatus = ConnectionStatus.LoggedIn;
-                    User.Username = Username;
+                    if (Password is not null) User.Username = Username;
                     Console.WriteLine("Get our info: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
 
                     _ = Task.Run(async () =>
@@ -472,7 +472,7 @@ namespace Lorvazo.net
             FileInfo FI = new(File);
             ServerFileInfoSTC request = await SendServer<ServerFileInfoSTC>("SocketFile", File, ServerFileInfoSTCContext.Default.ServerFileInfoSTC, CancellationToken.None, new("name_encoder", "0"), new("encoder", "0"), new("name_encryption", "0"), new("encryption", "0"), new("name", Convert.ToBase64String(Encoding.UTF8.GetBytes(FI.Name))));
             if (request.ErrorMessage is not null || request.Error is not null)
-                Console.WriteLine("Error {0}: {1}", request.Error is null ? "Unknown" : request.Error.Value, request.ErrorMessage);
+                throw new Exception(string.Format("Error {0}: {1}", request.Error is null ? "Unknown" : request.Error.Value, request.ErrorMessage));
             return new SocketFile()
             {
                 ID = request.ID,
@@ -923,7 +923,7 @@ namespace Lorvazo.net
                             var key = EncryptionHandler.GetKey(data.EncryptionKey);
                             if (key.EncryptionType == EncryptionType.RSA)
                                 data.Context = RSA.Decrypt(Convert.FromBase64String(data.Context), key.Key, data.EncoderType);
-                            else data.Context = Generic.Encoders[(int)data.EncoderType].GetString(Convert.FromBase64String(data.Context));
+                            else data.Context = Generic.Encoders[(int)data.EncoderType].GetString(AES.Decrypt(Convert.FromBase64String(data.Context), key.Key));
                         }
                         SocketMessage msg = new()
                         {

@@ -1,4 +1,8 @@
+using JacobTechEncryption.Enums;
+using Lorvazo.net.Structures;
 using Lorvazo.net.Structures.Public;
+using Lorvazo.Shared.PublicServers.V1.Enums;
+using Lorvazo.Shared.PublicServers.V1.ServerToClient.HTTP;
 using Xunit;
 
 namespace Lorvazo.net.Tests;
@@ -69,6 +73,11 @@ public class ChannelTests
         SocketUser[] members = await general.GetMembers();
         Assert.Contains(members, m => m.Id == server.User.Id);
         Assert.Contains(members, m => m.Id == server.OwnerID);
+        // A user override that denies reading the channel wins over the user's roles.
+        news.UserOverrides = [new UserOverrideSTC() { UserID = server.User.Id, BadPermissions = ServerPermission.Read }];
+        SocketUser[] readers = await news.GetMembers();
+        Assert.DoesNotContain(readers, m => m.Id == server.User.Id);
+        Assert.Contains(readers, m => m.Id == server.OwnerID);
 
         await Assert.ThrowsAnyAsync<Exception>(() => server.GetChannel<SocketChannel>(999999, None));
     }
@@ -109,6 +118,23 @@ public class ChannelTests
 
         await Assert.ThrowsAnyAsync<Exception>(() => seen.GetMessages(None, 0));
         await Assert.ThrowsAnyAsync<Exception>(() => seen.GetMessages(None, 201));
+
+        // A channel whose key is AES: both clients hold the key.
+        await StandIn.Until(() => alice.EncryptionHandler.OfflinePublicKey is null && bob.EncryptionHandler.OfflinePublicKey is null);
+        foreach (PublicServer s in new[] { alice, bob })
+            s.EncryptionHandler.SetKey(9, new LocalKeyInfo() { EncryptionType = EncryptionType.AES, Key = "a shared key" });
+        channel.EncryptionKeys = [9];
+        SocketMessage secret = await channel.SendMessage("secret", null, null, Array.Empty<string>());
+        SocketMessage last = await channel.SendMessage("last", null, null, Array.Empty<string>());
+        await StandIn.Until(() => received.Any(m => m.ID == last.ID));
+        Assert.Equal("secret", received.First(m => m.ID == secret.ID).Context);
+        Assert.Equal(["secret", "last"], (await seen.GetMessages(None, 2)).Select(m => m.Context));
+        Assert.Equal("secret", (await seen.GetMessages(None, last, 1))[0].Context);
+
+        // An upload that the server rejects (nobody logged in) fails.
+        StandIn.NewHome();
+        PublicServer anonymous = await LorvazoClient.GetPublicServer(StandIn.Public);
+        await Assert.ThrowsAnyAsync<Exception>(() => anonymous.UploadFile(file));
     }
 
     [Fact]

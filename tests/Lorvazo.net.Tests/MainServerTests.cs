@@ -80,6 +80,11 @@ public class MainServerTests
         Assert.Equal((b.User.Id, true), (results[0].User.Id, results[0].Result));
         await StandIn.Until(() => HasKey(a, channel));
         Assert.Equal(b.EncryptionHandler.GetChannelKey(channel), a.EncryptionHandler.GetChannelKey(channel));
+
+        MainServer c = await StandIn.MainUser(StandIn.NewName("c") + "@example.com", Create: true);
+        await c.SendFriendRequest(b.User.Id, None);
+        await StandIn.Until(() => requests.Count == 2);
+        Assert.Equal(c.User.Id, (await b.SendFriendResult(c.User.Id, false, None)).Id);
     }
 
     [Fact]
@@ -140,7 +145,15 @@ public class MainServerTests
         Assert.Equal("notes.txt", hello.Files[0].Name);
         Assert.Equal(a.User.Id, (await hello.GetAuthor(None)).Id);
         string download = Path.GetTempFileName();
-        await hello.Files[0].DownloadBytes(download, 0, None);
+        string temp = Environment.GetEnvironmentVariable("TMPDIR");
+        Environment.SetEnvironmentVariable("TMPDIR", Directory.CreateTempSubdirectory().FullName);
+        try
+        {
+            await hello.Files[0].DownloadBytes(download, 0, None);
+            // The encrypted download is not left behind.
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath()));
+        }
+        finally { Environment.SetEnvironmentVariable("TMPDIR", temp); }
         Assert.Equal("secret notes", System.IO.File.ReadAllText(download));
 
         MainSocketDMChannel seen = await b.GetChannel<MainSocketDMChannel>(channel, None);

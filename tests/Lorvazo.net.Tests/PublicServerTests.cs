@@ -97,6 +97,8 @@ public class PublicServerTests
         PublicServer again = await LorvazoClient.GetPublicServer(StandIn.Public);
         Assert.Equal(ConnectionStatus.LoggedIn, again.ConnectionStatus);
         Assert.Equal(first.User.Id, again.User.Id);
+        // The token is no username: the server doesn't send it back.
+        Assert.Null(again.User.Username);
     }
 
     [Fact]

@@ -84,6 +84,13 @@ public class RoleUserTests
     }
 
     [Fact]
+    public void AnAppUsersUsernameAndDisplayNameHaveTheirOwnJsonNames()
+    {
+        var user = System.Text.Json.JsonSerializer.Deserialize("""{"username":"alice","displayname":"Alice"}""", PublicSocketAppUserContext.Default.PublicSocketAppUser);
+        Assert.Equal(("alice", "Alice"), (user.Username, user.DisplayName));
+    }
+
+    [Fact]
     public async Task AStatusChangeReachesOtherClientsWithTheStatusBefore()
     {
         PublicServer alice = await StandIn.NewUser();
@@ -102,16 +109,17 @@ public class RoleUserTests
     }
 
     [Theory]
-    [InlineData("owner", true)]              // the owner always
-    [InlineData("muted", false)]             // a user override that denies
-    [InlineData("trusted", true)]            // a user override that grants
-    [InlineData("restricted", false)]        // a higher role's deny over a lower role's grant
-    [InlineData("moderator", true)]          // a role's grant, then the roles' permissions
-    public async Task CategoryAccessFollowsOwnerOverridesAndRoles(string Username, bool Allowed)
+    [InlineData("owner", "Staff", true)]              // the owner always
+    [InlineData("muted", "Staff", false)]             // a user override that denies
+    [InlineData("trusted", "Staff", true)]            // a user override that grants
+    [InlineData("restricted", "Staff", false)]        // a higher role's deny over a lower role's grant
+    [InlineData("moderator", "Staff", true)]          // a role's grant, then the roles' permissions
+    [InlineData("restricted", "Games", true)]         // the highest role's grant over a lower deny, whatever the overrides' order
+    public async Task CategoryAccessFollowsOwnerOverridesAndRoles(string Username, string Category, bool Allowed)
     {
         PublicServer server = await StandIn.LogIn(Username, Username + "-password");
-        SocketCategory staff = (await (await (await server.User.GetSelectedChannel(None)).GetParent()).GetCategories()).Single(c => c.Name == "Staff");
-        Assert.Equal(Allowed, await server.User.HasAccessToCategory(staff));
+        SocketCategory category = (await (await (await server.User.GetSelectedChannel(None)).GetParent()).GetCategories()).Single(c => c.Name == Category);
+        Assert.Equal(Allowed, await server.User.HasAccessToCategory(category));
     }
 
     [Fact]

@@ -71,6 +71,7 @@ namespace Lorvazo.net.JsonTypes.BaseTypes
                     await Server.GetFromServer(ServerLayout, $"socketuserprofile/Avatar/{Id}", $"{Server.Cache}/avatars/{Id}", CancellationToken);
                 }
             }
+            else return await Server.GetFromServer(ServerLayout, $"socketuserprofile/Avatar/{Id}", CancellationToken).Content.ReadAsByteArrayAsync();
             return File.ReadAllBytes($"{Server.Cache}/avatars/{Id}");
         }
 

@@ -194,7 +194,7 @@ namespace Lorvazo.net
                 C.StartKeyProcessAsync(CancellationToken);
                 chans.Add(C);
             }
-            else
+            else if (data?.Error != null || data?.ErrorMessage != null)
             {
                 throw new Exception(data?.Error.ToString());
             }

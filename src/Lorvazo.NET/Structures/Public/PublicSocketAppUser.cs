@@ -6,6 +6,7 @@ using System.Text.Json.Serialization;
 namespace Lorvazo.net.Structures.Public
 {
 	[JsonSerializable(typeof(PublicSocketAppUser)), JsonSourceGenerationOptions(WriteIndented = false)]
+	[JsonSerializable(typeof(PictureType), TypeInfoPropertyName = "LocalPictureType")]
 	internal partial class PublicSocketAppUserContext : JsonSerializerContext
 	{
 	}

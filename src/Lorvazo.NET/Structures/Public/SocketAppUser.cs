@@ -81,7 +81,7 @@ namespace Lorvazo.net.Structures.Public
                             bad_index = roleIndex;
                         }
                     }
-                    else
+                    else if (good_index < roleIndex)
                     {
                         good_index = roleIndex;
                     }

@@ -76,7 +76,7 @@ namespace Lorvazo.net.Structures.Public
                         }
                         else
                         {
-                            i.Context = Encryption.Generic.Encoders[i.EncoderType.AsShort()].GetString(Convert.FromBase64String(i.Context));
+                            i.Context = Encryption.Generic.Encoders[i.EncoderType.AsShort()].GetString(Encryption.AES.Decrypt(Convert.FromBase64String(i.Context), key.Key));
                         }
                     }
                     if (i.Files.Length > 0)
@@ -194,7 +194,7 @@ namespace Lorvazo.net.Structures.Public
                         }
                         else
                         {
-                            i.Context = Encryption.Generic.Encoders[i.EncoderType.AsShort()].GetString(Convert.FromBase64String(i.Context));
+                            i.Context = Encryption.Generic.Encoders[i.EncoderType.AsShort()].GetString(Encryption.AES.Decrypt(Convert.FromBase64String(i.Context), key.Key));
                         }
                     }
                     if (i.Files.Length > 0)
@@ -343,10 +343,11 @@ namespace Lorvazo.net.Structures.Public
             var req = ServerPermission.Read;
 
             var GoodMembers = new List<long>();
+            var BadMembers = new List<long>();
             var GoodRoles = new List<long>();
             var BadRoles = new List<long>();
             var GoodPeople = new List<SocketUser>();
-            foreach (var r in await GetUserOverride()) if ((r.GoodPermissions & req) == req) GoodMembers.Add(r.UserID);
+            foreach (var r in await GetUserOverride()) if ((r.GoodPermissions & req) == req) GoodMembers.Add(r.UserID); else if ((r.BadPermissions & req) == req) BadMembers.Add(r.UserID);
             foreach (var r in await GetRoleOverrides()) if ((r.GoodPermissions & req) == req) GoodRoles.Add(r.ParentRoleID); else if ((r.BadPermissions & req) == req) BadRoles.Add(r.ParentRoleID);
 
             bool bad = false;
@@ -356,7 +357,7 @@ namespace Lorvazo.net.Structures.Public
                 if (bad && GoodRoles.Contains(c.ID)) bad = false;
                 if (!bad)
                 {
-                    foreach (var m in await c.GetMembers()) if (GoodPeople.Where(s => s.Id == m.Id).Count() == 0) GoodPeople.Add(m);
+                    foreach (var m in await c.GetMembers()) if (GoodPeople.Where(s => s.Id == m.Id).Count() == 0 && !BadMembers.Contains(m.Id)) GoodPeople.Add(m);
                 }
             }
 

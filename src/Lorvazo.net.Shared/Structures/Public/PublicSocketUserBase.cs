@@ -20,7 +20,7 @@ public class PublicSocketUserBase : IncomingHTTP, IUser
     
     [JsonInclude, JsonPropertyName("id")]public long Id { get; internal set; }
     
-    [JsonInclude, JsonPropertyName("username")]public string DisplayName { get; internal set; }
+    [JsonInclude, JsonPropertyName("displayname")]public string DisplayName { get; internal set; }
 
     [JsonInclude, JsonPropertyName("status")]public UserStatus Status { get; internal set; }
 

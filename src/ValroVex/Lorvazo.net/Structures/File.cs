@@ -31,6 +31,7 @@ public class File : STC
         await Server.GetFromServer("SocketMessage/GetFile/" + Id, path, CancellationToken);
         var k = key == 0 ? this.key : Server.EncryptionHandler.GetChannelKey(key);
         JacobTechEncryption.Encryption.AES.DecryptToFile(System.IO.File.ReadAllBytes(path), k, Loc);
+        System.IO.File.Delete(path);
     }
     public void SetFile(string path)
     {
