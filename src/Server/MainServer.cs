@@ -53,8 +53,7 @@ namespace Lorvazo.net
             };
             if (File.Exists("LastPassVer.txt"))
             {
-                var Ver = -2;
-                if (int.TryParse(File.ReadAllText("LastPassVer.txt"), out Ver))
+                if (int.TryParse(File.ReadAllText("LastPassVer.txt"), out int Ver))
                 {
                     if (Ver < EncryptionHandler.PasswordVersion)
                     {
@@ -119,15 +118,15 @@ namespace Lorvazo.net
                     User = GetUser<MainSocketAppUser>(ID, MainSocketAppUserContext.Default.MainSocketAppUser, CancellationToken).Result;
                     if (User is null || User.Error != null)
                     {
-                        var ErostText = "User was null";
+                        var ErrorText = "User was null";
                         if (User != null)
                         {
                             if (User.Error != null)
                             {
-                                ErostText = $"{User.Error}: {User.ErrorMessage}";
+                                ErrorText = $"{User.Error}: {User.ErrorMessage}";
                             }
                         }
-                        throw new Exception("Something went wrong getting your user infermation" + "\n" + ErostText);
+                        throw new Exception("Something went wrong getting your user infermation" + "\n" + ErrorText);
                     }
                     UpdateStatus(Lorvazo.Shared.PublicServers.V1.Enums.UserStatus.Online, CancellationToken);
                     EncryptionHandler.Hash = EncryptionHandler.LocalPasswordEncrypt(Encoding.Unicode.GetBytes(Username.ToLower() + Password));
@@ -159,7 +158,7 @@ namespace Lorvazo.net
                     Storage.SetResourceKey(StorageDirectory.ServerKeys, "pkey", EncryptionHandler.Hash, EncryptionHandler.OfflinePrivateKey);
                     using var Sender = new HttpClient();
                     Sender.DefaultRequestHeaders.Add("token", Token);
-                    var Job = Sender.PostAsync($"{(Secure ? "https" : "http")}://{Domain}/{ApiVersion}/Keys/SetOfflineKey", new StringContent(EncryptionHandler.OfflinePublicKey)).Result;
+                    _ = Sender.PostAsync($"{(Secure ? "https" : "http")}://{Domain}/{ApiVersion}/Keys/SetOfflineKey", new StringContent(EncryptionHandler.OfflinePublicKey)).Result;
                     foreach (MainSocketChannel a in chans)
                     {
                         var b = a.Members;
@@ -293,8 +292,7 @@ namespace Lorvazo.net
             }
             //Ensure the we don't try to request before everything loads
             while (!CanRequest) ;
-            var Channel = await GetFromServer<TChannel>($"SocketChannel/Get/{id}", Json, CancellationToken);
-            var request = Channel;
+            var request = await GetFromServer<TChannel>($"SocketChannel/Get/{id}", Json, CancellationToken);
             if (request is null)
             {
                 throw new Exception("Something was wrong with the server responce");
@@ -410,22 +408,22 @@ namespace Lorvazo.net
         }
         internal async Task<Tuser> GetUser<Tuser>(long UserId, JsonTypeInfo<Tuser> Json, CancellationToken CancellationToken) where Tuser : MainSocketUserBase, new()
         {
-            if (poeople.Count > 0)
+            if (people.Count > 0)
             {
-                if (poeople.Any(s => s.Id == UserId))
+                if (people.Any(s => s.Id == UserId))
                 {
-                    var a = poeople.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
-                    if (a is MainSocketRemoteUser)
+                    var a = people.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
+                    if (a is MainSocketRemoteUser known)
                     {
-                        if ((a as MainSocketRemoteUser).Channel == null)
+                        if (known.Channel == null)
                         {
-                            foreach (Lorvazo.net.Structures.Main.MainSocketDMChannel Dm in chans.Where(s => s is Lorvazo.net.Structures.Main.MainSocketDMChannel).Cast<Lorvazo.net.Structures.Main.MainSocketDMChannel>())
+                            foreach (MainSocketDMChannel Dm in chans.OfType<MainSocketDMChannel>())
                             {
                                 if (Dm.Type == ChannelType.DM && Dm.Id != 0 && Dm.MemberIdList != null)
                                 {
                                     if (Dm.MemberIdList.Any(s => s == UserId))
                                     {
-                                        (a as MainSocketRemoteUser).Channel = Dm;
+                                        known.Channel = Dm;
 
                                     }
                                 }
@@ -441,34 +439,34 @@ namespace Lorvazo.net
             {
                 throw new Exception("Server did not return a user");
             }
-            if (poeople.Count > 0)
+            if (people.Count > 0)
             {
-                if (poeople.Any(s => s.Id == UserId))
+                if (people.Any(s => s.Id == UserId))
                 {
-                    foreach (var a in poeople.Where(s => s.Id == UserId))
+                    foreach (var a in people.Where(s => s.Id == UserId))
                     {
-                        poeople.Remove(a);
+                        people.Remove(a);
                     }
                 }
             }
             request.Server = this;
-            if (request is MainSocketRemoteUser)
+            if (request is MainSocketRemoteUser remote)
             {
-                if ((request as MainSocketRemoteUser).Channel == null)
+                if (remote.Channel == null)
                 {
-                    foreach (Lorvazo.net.Structures.Main.MainSocketDMChannel Dm in chans.Where(s => s is Lorvazo.net.Structures.Main.MainSocketDMChannel).Cast<Lorvazo.net.Structures.Main.MainSocketDMChannel>())
+                    foreach (MainSocketDMChannel Dm in chans.OfType<MainSocketDMChannel>())
                     {
                         if (Dm.Type == ChannelType.DM && Dm.Id != 0 && Dm.MemberIdList != null)
                         {
                             if (Dm.MemberIdList.Any(s => s == UserId))
                             {
-                                (request as MainSocketRemoteUser).Channel = Dm;
+                                remote.Channel = Dm;
                             }
                         }
                     }
                 }
             }
-            poeople.Add(request);
+            people.Add(request);
             return request;
 
         }
@@ -542,11 +540,11 @@ namespace Lorvazo.net
                             {
                                 var Chan = GetChannel<MainSocketDMChannel>((long)ReqRes.Channel, MainSocketDMChannelContext.Default.MainSocketDMChannel, CancellationToken.None).Result;
                                 chans.Add(Chan);
-                                var UseId = GetUser<MainSocketRemoteUser>((long)ReqRes.Id, MainSocketRemoteUserContext.Default.MainSocketRemoteUser, CancellationToken.None).Result;
+                                var Friend = GetUser<MainSocketRemoteUser>((long)ReqRes.Id, MainSocketRemoteUserContext.Default.MainSocketRemoteUser, CancellationToken.None).Result;
 
                                 if (FriendRequestResult != null)
                                 {
-                                    FriendRequestResult(UseId, (bool)ReqRes.Result);
+                                    FriendRequestResult(Friend, (bool)ReqRes.Result);
                                 }
                             }
                         }

@@ -35,10 +35,10 @@ namespace Lorvazo.net
     {
         public async Task<bool> Login(string Username, string Password, CancellationToken CancellationToken) => await All(Username, CancellationToken, Password);
         public async Task<bool> CreateAccount(string Username, string Password, string DisplayName, string PFP, CancellationToken CancellationToken) => await All(Username, CancellationToken, Password, DisplayName, PFP);
-        internal async Task<bool> LoginViaToken(string t)
+        internal async Task<bool> LoginViaToken(string SessionToken)
         {
             Console.WriteLine("Starting Auto Login:");
-            var Success = await All(t, CancellationToken.None);
+            var Success = await All(SessionToken, CancellationToken.None);
             Console.WriteLine("Auto Login " + (Success ? "Successful" : "Failed"));
             return Success;
         }
@@ -415,7 +415,7 @@ namespace Lorvazo.net
                 colors.Add(color);
             }
             else for (int i = 0; i < request.Color.Length - 7; i += 8)
-                colors.Add(new Color(request.Color.Substring(i, (i + 8) - i)));
+                colors.Add(new Color(request.Color.Substring(i, 8)));
             Role r = new()
             {
                 Server = this,
@@ -444,7 +444,7 @@ namespace Lorvazo.net
                     colors.Add(color);
                 }
                 else for (int i = 0; i < r.Color.Length - 7; i += 8)
-                        colors.Add(new Color(r.Color.Substring(i, (i + 8) - i)));
+                        colors.Add(new Color(r.Color.Substring(i, 8)));
                 roles.Add(new()
                 {
                     Server = this,
@@ -541,7 +541,7 @@ namespace Lorvazo.net
                 colors.Add(color);
             }
             else for (int i = 0; i < request.Color.Length - 7; i += 8)
-                    colors.Add(new Color(request.Color.Substring(i, (i + 8) - i)));
+                    colors.Add(new Color(request.Color.Substring(i, 8)));
             Role r = new()
             {
                 DisplayName = request.DisplayName,
@@ -574,7 +574,7 @@ namespace Lorvazo.net
             if (Description is not null)
                 role.Description = request.Description;
             if (Index is not null)
-                role.Index = (int)request.Index;
+                role.Index = request.Index;
             if (Name is not null)
                 role.DisplayName = request.DisplayName;
             if (Color is not null)
@@ -630,15 +630,15 @@ namespace Lorvazo.net
 
         public async Task<Tuser> GetUser<Tuser>(long UserId, CancellationToken CancellationToken) where Tuser : SocketUser, new()
         {
-            if (poeople.Count > 0 && poeople.Any(s => s.Id == UserId))
-                return poeople.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
+            if (people.Count > 0 && people.Any(s => s.Id == UserId))
+                return people.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
             while (!CanRequest);
             SocketUserSTC? request = await GetFromServer<SocketUserSTC>("socketuser", SocketUserSTCContext.Default.SocketUserSTC, CancellationToken, new KeyValuePair<string, string>("id", UserId.ToString()));
             if (request is null)
                 throw new Exception("Server did not return a user");
-            if (poeople.Count > 0 && poeople.Any(s => s.Id == UserId))
-                foreach (var i in poeople.Where(s => s.Id == UserId))
-                    _ = poeople.Remove(i);
+            if (people.Count > 0 && people.Any(s => s.Id == UserId))
+                foreach (var i in people.Where(s => s.Id == UserId))
+                    _ = people.Remove(i);
             if (request.Error is not null)
                 throw new Exception($"Something went wrong getting your user information\n{request.Error}: {request.ErrorMessage}");
             Tuser NewUser;
@@ -665,20 +665,20 @@ namespace Lorvazo.net
                     Status = request.Status
                 } as Tuser;
             }
-            poeople.Add(NewUser);
+            people.Add(NewUser);
             return NewUser;
         }
         public Tuser GetUser<Tuser>(long UserId) where Tuser : SocketUser, new()
         {
-            if (poeople.Count > 0 && poeople.Any(s => s.Id == UserId))
-                return poeople.Where(s => s is Tuser && s.Id == UserId).FirstOrDefault() as Tuser;
+            if (people.Count > 0 && people.Any(s => s.Id == UserId))
+                return people.Where(s => s is Tuser && s.Id == UserId).FirstOrDefault() as Tuser;
             while (!CanRequest);
             SocketUserSTC? request = GetFromServerRaw<SocketUserSTC>("socketuser", SocketUserSTCContext.Default.SocketUserSTC, new KeyValuePair<string, string>("id", UserId.ToString()));
             if (request is null)
                 throw new Exception("Server did not return a user");
-            if (poeople.Count > 0 && poeople.Any(s => s.Id == UserId))
-                foreach (var i in poeople.Where(s => s.Id == UserId))
-                    _ = poeople.Remove(i);
+            if (people.Count > 0 && people.Any(s => s.Id == UserId))
+                foreach (var i in people.Where(s => s.Id == UserId))
+                    _ = people.Remove(i);
             if (request is null || request.Error is not null)
                 throw new Exception($"Something went wrong getting your user information\n{(request is null || request.Error is null ? "User was null" : $"{request.Error}: {request.ErrorMessage}")}");
             Tuser NewUser = new();
@@ -705,7 +705,7 @@ namespace Lorvazo.net
                     Status = request.Status
                 } as Tuser;
             }
-            poeople.Add(NewUser);
+            people.Add(NewUser);
             return NewUser;
         }
         public async Task<ServerProfile> GetProfile(long ProfileId, CancellationToken CancellationToken)
@@ -841,12 +841,12 @@ namespace Lorvazo.net
                     case DataType.Role:
                     {
                         Lorvazo.Shared.PublicServers.V1.Shared.RoleEvent data = JsonSerializer.Deserialize<Lorvazo.Shared.PublicServers.V1.Shared.RoleEvent>(incoming.Data.ToString(), Lorvazo.Shared.PublicServers.V1.Shared.RoleEventContext.Default.RoleEvent);
-                        Role[] rolez = roles.Where(s => s.ID == data.ID).ToArray();
+                        Role[] known = roles.Where(s => s.ID == data.ID).ToArray();
                         bool create = false;
                         Role role;
-                        if (rolez.Length > 0)
+                        if (known.Length > 0)
                         {
-                            role = rolez[0];
+                            role = known[0];
                             if (data.ServerPermissions is not null)
                                 role.ServerPermissions = (ServerPermission)data.ServerPermissions;
                             if (data.Description is not null)
@@ -865,11 +865,11 @@ namespace Lorvazo.net
                                 {
                                     List<Color> colors = new();
                                     for (int i = 0; i < data.Color.Length - 7; i += 8)
-                                        colors.Add(new Color(data.Color.Substring(i, (i + 8) - i)));
+                                        colors.Add(new Color(data.Color.Substring(i, 8)));
                                     role.Colors = colors.ToArray();
                                 }
                             if (data.Index.HasValue)
-                                role.Index = (int)data.Index.Value;
+                                role.Index = data.Index.Value;
                         }
                         else
                         {
@@ -943,7 +943,7 @@ namespace Lorvazo.net
                     }
                     break;
                     case DataType.RoleMemberEvent:
-                        var data2 = JsonSerializer.Deserialize<RoleMemberEvent>(incoming.Data.ToString(), Lorvazo.Shared.PublicServers.V1.Shared.RoleMemberEventContext.Default.RoleMemberEvent);
+                        var memberEvent = JsonSerializer.Deserialize<RoleMemberEvent>(incoming.Data.ToString(), Lorvazo.Shared.PublicServers.V1.Shared.RoleMemberEventContext.Default.RoleMemberEvent);
                         break;
                 }
             }

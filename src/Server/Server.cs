@@ -42,7 +42,7 @@ namespace Lorvazo.net
         internal bool CanRequest { get; set; }
         internal string wssurl { get; set; }
         internal WebSocketSharp.WebSocket ServerOut { get; set; }
-        internal List<IUser> poeople { get; } = [];
+        internal List<IUser> people { get; } = [];
         internal List<ServerProfile> profiles { get; } = [];
 
         private readonly HttpClient Client = new();

@@ -8,12 +8,12 @@ namespace Lorvazo.net;
 public class ServerStorage
 {
     public static readonly string[] Directories = ["Info", "Assets", "Channels/Keys", "Keys", "Avatars", "Channels/Icons", "Channels/Messages", "StorageInfo", "Files", "Channels/Profiles"];
-    private static readonly int[] CantDelete = [0, 2, 3, 7];
+    private static readonly int[] CantDelete = [(int)StorageDirectory.ServerInfo, (int)StorageDirectory.ChannelKeys, (int)StorageDirectory.ServerKeys, (int)StorageDirectory.StorageInfo];
     internal ServerStorage(string Domain)
     {
-        if (!Directory.Exists(JT))
-            Directory.CreateDirectory(JT);
-        Location = JT + "/Lorvazo/";
+        if (!Directory.Exists(BaseDirectory))
+            Directory.CreateDirectory(BaseDirectory);
+        Location = BaseDirectory + "/Lorvazo/";
         if (!Directory.Exists(Location))
             Directory.CreateDirectory(Location);
         Location += "Storage/";
@@ -74,8 +74,8 @@ public class ServerStorage
             void UpdateDir(string Dir)
             {
                 DirectoryInfo info = new(Dir);
-                foreach (DirectoryInfo Dire in info.GetDirectories())
-                    UpdateDir(Dire.FullName);
+                foreach (DirectoryInfo SubDir in info.GetDirectories())
+                    UpdateDir(SubDir.FullName);
                 foreach (FileInfo Info in info.GetFiles())
                 {
                     byte[] data = [];
@@ -108,10 +108,10 @@ public class ServerStorage
                     }
                 }
             }
-            byte[] e1 = GetResourceBytes(StorageDirectory.StorageInfo, "lpk");
+            byte[] LocalKey = GetResourceBytes(StorageDirectory.StorageInfo, "lpk");
             try
             {
-                OldPassword = JacobTechEncryption.Encryption.AES.Decrypt(OldPassword, e1);
+                OldPassword = JacobTechEncryption.Encryption.AES.Decrypt(OldPassword, LocalKey);
             }
             catch (Exception e)
             {
@@ -160,12 +160,12 @@ public class ServerStorage
     }
     public byte[] GenerateStorage()
     {
-        byte[] a = new byte[100];
-        byte[] b = new byte[100];
+        byte[] NewPassword = new byte[100];
+        byte[] LocalKey = new byte[100];
         using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
-            rng.GetBytes(b);
+            rng.GetBytes(LocalKey);
         using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
-            rng.GetBytes(a);
+            rng.GetBytes(NewPassword);
         for (int i = 0; i < Directories.Length; i++)
         {
             string loc = Location;
@@ -186,8 +186,8 @@ public class ServerStorage
                     Directory.CreateDirectory(loc);
             }
         }
-        SetResourceBytes(StorageDirectory.StorageInfo, "lpk", b);
-        return a;
+        SetResourceBytes(StorageDirectory.StorageInfo, "lpk", LocalKey);
+        return NewPassword;
     }
     public long StorageID { get; internal set; }
 
@@ -218,7 +218,7 @@ public class ServerStorage
     public System.IO.Stream GetResourceStream(string dir) => System.IO.File.OpenRead(dir);
     public void SetResourceBytes(StorageDirectory Directory, string Resource, byte[] data) => System.IO.File.WriteAllBytes(Location + Directories[(byte)Directory] + "/" + Resource, data);
     public CacheMode CacheMode { get; internal set; }
-    internal static string JT
+    internal static string BaseDirectory
     {
         get
         {

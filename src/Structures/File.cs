@@ -40,13 +40,13 @@ public class File : STC
         Size = (ulong)i.Length;
         loc = path;
     }
-    internal async Task<long> Upload(string keyy, CancellationToken CancellationToken)
+    internal async Task<long> Upload(string ChannelKey, CancellationToken CancellationToken)
     {
         if (Uploaded)
             return Id;
         if (Name != null)
-            Name = Convert.ToBase64String(JacobTechEncryption.Encryption.RSA.Encrypt(Encoding.UTF8.GetBytes(Name), keyy, false));
-        string NPath = JacobTechEncryption.Encryption.AES.EncryptFile(loc, keyy);
+            Name = Convert.ToBase64String(JacobTechEncryption.Encryption.RSA.Encrypt(Encoding.UTF8.GetBytes(Name), ChannelKey, false));
+        string NPath = JacobTechEncryption.Encryption.AES.EncryptFile(loc, ChannelKey);
         var i = await Server.SendServer<File>("SocketMessage/UploadFile", NPath, FileContext.Default.File, CancellationToken, new KeyValuePair<string, string>("name", Name));
         try
         {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Lorvazo.net.Tests;
 
 /// <summary>
-/// Categories, channels and messages of a public server (P5-P7).
+/// Categories, channels and messages of a public server.
 /// </summary>
 public class ChannelTests
 {

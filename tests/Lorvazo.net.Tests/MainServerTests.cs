@@ -8,7 +8,7 @@ using UserStatus = Lorvazo.Shared.PublicServers.V1.Enums.UserStatus;
 namespace Lorvazo.net.Tests;
 
 /// <summary>
-/// The main server: accounts, friends, channels, encrypted messages and files, status (M1-M5).
+/// The main server: accounts, friends, channels, encrypted messages and files, status.
 /// </summary>
 public class MainServerTests
 {

@@ -51,7 +51,7 @@ public class PublicServerTests
         PublicServer server = await StandIn.NewUser("creator" + Guid.NewGuid().ToString("N")[..6]);
         Assert.Equal(ConnectionStatus.LoggedIn, server.ConnectionStatus);
         Assert.StartsWith("creator", server.User.Username);
-        Assert.Contains(server.User, server.poeople);
+        Assert.Contains(server.User, server.people);
         Assert.True(server.User.Id > server.OwnerID);
     }
 

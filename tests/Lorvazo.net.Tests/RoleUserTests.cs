@@ -9,7 +9,7 @@ using Xunit;
 namespace Lorvazo.net.Tests;
 
 /// <summary>
-/// Roles, users and profiles, status, and category access on a public server (P8-P11).
+/// Roles, users and profiles, status, and category access on a public server.
 /// </summary>
 public class RoleUserTests
 {

@@ -97,11 +97,11 @@ namespace Lorvazo.net.JsonTypes.BaseTypes
 
         internal static async System.Threading.Tasks.Task<TUser> GetUser<TUser>(long UserId, System.Text.Json.Serialization.Metadata.JsonTypeInfo<TUser> Json, CancellationToken CancellationToken, SocketServer ServerLayout) where TUser : SocketUserBase, new()
         {
-            if (Server.poeople == null)
-                Server.poeople = new List<IUser>();
-            if (Server.poeople.Count > 0 && Server.poeople.Any(s => s.Id == UserId))
+            if (Server.people == null)
+                Server.people = new List<IUser>();
+            if (Server.people.Count > 0 && Server.people.Any(s => s.Id == UserId))
             {
-                var per = Server.poeople.Where(s => s is TUser && s.Id == UserId).Cast<TUser>().FirstOrDefault();
+                var per = Server.people.Where(s => s is TUser && s.Id == UserId).Cast<TUser>().FirstOrDefault();
                 if (per is SocketRemoteUser remote)
                     if (remote.Channel == null)
                     {
@@ -130,11 +130,11 @@ namespace Lorvazo.net.JsonTypes.BaseTypes
             //
             // Get rid of old entries for this user.
             //
-            if (Server.poeople.Count > 0 && Server.poeople.Any(s => s.Id == UserId))
+            if (Server.people.Count > 0 && Server.people.Any(s => s.Id == UserId))
             {
-                foreach (var item in Server.poeople.Where(s => s.Id == UserId).ToList())
+                foreach (var item in Server.people.Where(s => s.Id == UserId).ToList())
                 {
-                    Server.poeople.Remove(item);
+                    Server.people.Remove(item);
                 }
             }
 
@@ -154,7 +154,7 @@ namespace Lorvazo.net.JsonTypes.BaseTypes
                     }
                 }
 
-            Server.poeople.Add(per2);
+            Server.people.Add(per2);
 
             return per2;
         }

@@ -33,7 +33,7 @@ namespace Lorvazo.net.Structures.Main
             }
             if (!M.Error.HasValue)
             {
-                int maxThreads = Convert.ToInt32(Math.Ceiling(Environment.ProcessorCount* 5 * 2d));
+                int maxThreads = Environment.ProcessorCount * 10;
                 if (maxThreads == 0)
                 {
                     maxThreads = 1;
@@ -45,7 +45,7 @@ namespace Lorvazo.net.Structures.Main
                 }
                 Parallel.ForEach(M.Messages, new ParallelOptions { MaxDegreeOfParallelism = maxThreads }, i => { i.Server = Server; i.decrypt(key, CancellationToken); });
                 key = null;
-                return await Task.FromResult(M.Messages.ToList().AsReadOnly());
+                return M.Messages.ToList().AsReadOnly();
             }
             throw new Exception(M.ErrorMessage);
         }
@@ -65,7 +65,7 @@ namespace Lorvazo.net.Structures.Main
             startTime = DateTime.Now;
             if (M is not null && !M.Error.HasValue)
             {
-                int maxThreads = Convert.ToInt32(Math.Ceiling(Environment.ProcessorCount* 5 * 2d));
+                int maxThreads = Environment.ProcessorCount * 10;
                 if (maxThreads == 0)
                 {
                     maxThreads = 1;
@@ -78,7 +78,7 @@ namespace Lorvazo.net.Structures.Main
                 Parallel.ForEach(M.Messages, new ParallelOptions { MaxDegreeOfParallelism = maxThreads }, i => { i.Server = Server; i.decrypt(key, CancellationToken); });
                 key = null;
                 Console.WriteLine($"Messages decrypted in {(DateTime.Now - startTime).TotalSeconds}");
-                return await Task.FromResult(M.Messages.ToList().AsReadOnly());
+                return M.Messages.ToList().AsReadOnly();
             }
             throw M?.Error switch
             {

@@ -32,7 +32,7 @@ namespace Lorvazo.net.Structures.Public
                 return true;
             }
 
-            Role[] UserRoleIDList = await GetRoles();
+            Role[] UserRoles = await GetRoles();
 
             // Always add at least category view to permissions check.
             RequiredPerms |= ServerPermission.CategoryView;
@@ -96,7 +96,7 @@ namespace Lorvazo.net.Structures.Public
             }
 
             // Collect Permissions From Users Roles
-            foreach (var item in UserRoleIDList)
+            foreach (var item in UserRoles)
             {
                 GoodPerms |= item.ServerPermissions;
             }

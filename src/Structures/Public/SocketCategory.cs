@@ -111,20 +111,20 @@ namespace Lorvazo.net.Structures.Public
             {
                 RawCat = new();
 
-                foreach (long chan in Categories)
+                foreach (long cat in Categories)
                 {
-                    RawCat.Add(await Server.GetCategory<SocketCategory>(chan, CancellationToken.None));
+                    RawCat.Add(await Server.GetCategory<SocketCategory>(cat, CancellationToken.None));
                 }
             }
 
             // Category added to category since cache made
             if (RawCat.Count != Categories.Length)
             {
-                foreach (long ChanID in Categories)
+                foreach (long CatID in Categories)
                 {
-                    if (!RawCat.Any((s) => s.ID == ChanID))
+                    if (!RawCat.Any((s) => s.ID == CatID))
                     {
-                        RawCat.Add(await Server.GetCategory<SocketCategory>(ChanID, CancellationToken.None));
+                        RawCat.Add(await Server.GetCategory<SocketCategory>(CatID, CancellationToken.None));
                     }
                 }
             }

@@ -48,12 +48,10 @@ namespace Lorvazo.net.Structures.Public
                 CancellationToken, [new KeyValuePair<string, string>("id", ID.ToString()), new KeyValuePair<string, string>("mostrecentid", Last.ID.ToString()), new KeyValuePair<string, string>("messages", count.ToString())]);
             if (o is not null && o.Error is null)
             {
-                int co = Convert.ToInt32(6);
-                if (co == 0) co = 1;
                 if (o.Messages is null) o.Messages = [];
                 var messages = new List<SocketMessage>();
 
-                Parallel.ForEach(o.Messages, new ParallelOptions() { MaxDegreeOfParallelism = co }, i =>
+                Parallel.ForEach(o.Messages, new ParallelOptions() { MaxDegreeOfParallelism = 6 }, i =>
                 {
                     if (i.EncryptionKey == 0)
                     {
@@ -146,7 +144,7 @@ namespace Lorvazo.net.Structures.Public
                 }
 
 
-                return await Task.FromResult(messages.AsReadOnly());
+                return messages.AsReadOnly();
             }
             else
             {
@@ -166,12 +164,10 @@ namespace Lorvazo.net.Structures.Public
                  CancellationToken, [new KeyValuePair<string, string>("id", ID.ToString()), new KeyValuePair<string, string>("messages", count.ToString())]);
             if (o is not null && o.Error is null)
             {
-                int co = Convert.ToInt32(6);
-                if (co == 0) co = 1;
                 if (o.Messages is null) o.Messages = [];
                 var messages = new List<SocketMessage>();
 
-                Parallel.ForEach(o.Messages, new ParallelOptions() { MaxDegreeOfParallelism = co }, i =>
+                Parallel.ForEach(o.Messages, new ParallelOptions() { MaxDegreeOfParallelism = 6 }, i =>
                 {
                     if (i.EncryptionKey == 0)
                     {
@@ -262,7 +258,7 @@ namespace Lorvazo.net.Structures.Public
                         ProfileID = m.ProfileID
                     });
                 }
-                return await Task.FromResult(messages.AsReadOnly());
+                return messages.AsReadOnly();
             }
             else
             {
