@@ -161,7 +161,7 @@ namespace Lorvazo.net
                     _ = Sender.PostAsync($"{(Secure ? "https" : "http")}://{Domain}/{ApiVersion}/Keys/SetOfflineKey", new StringContent(EncryptionHandler.OfflinePublicKey)).Result;
                     foreach (MainSocketChannel a in chans)
                     {
-                        var b = a.Members;
+                        _ = a.Members;
                     }
                     EncryptionHandler.OfflinePublicKey = null;
                     EncryptionHandler.OfflinePrivateKey = null;

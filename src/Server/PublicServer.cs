@@ -44,13 +44,13 @@ namespace Lorvazo.net
         }
         private async Task<bool> All(string Username, CancellationToken CancellationToken, string? Password = null, string? Displayname = null, string? pfp = null)
         {
-            var sw = DateTime.UtcNow;
-            Console.WriteLine("Encryption: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+            var start = DateTime.UtcNow;
+            Console.WriteLine("Encryption: " + DateTime.UtcNow.Subtract(start).ToString("g"));
             if (!EncryptionHandler.Generating)
                 EncryptionHandler.GenerateKeys();
             while (!EncryptionHandler.Generated)
                 Thread.Sleep(200);
-            Console.WriteLine("Encryption 2: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+            Console.WriteLine("Encryption 2: " + DateTime.UtcNow.Subtract(start).ToString("g"));
             List<Tuple<string, string, Exception>> FailedSystems = [];
             login = true;
             LoginSTC? request;
@@ -72,7 +72,7 @@ namespace Lorvazo.net
                 request = await SendServer<LoginSTC>("SocketAccount", pfp, LoginSTCContext.Default.LoginSTC, CancellationToken, [.. post]);
             }
             else request = await GetFromServer<LoginSTC>(Password is null ? "SocketAccount/AccessToken" : "SocketAccount", LoginSTCContext.Default.LoginSTC, CancellationToken, [.. post]);
-            Console.WriteLine("Account Result: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+            Console.WriteLine("Account Result: " + DateTime.UtcNow.Subtract(start).ToString("g"));
             if (request.Error is not null)
             {
                 ConnectionStatus = ConnectionStatus.FailedToLogin;
@@ -94,18 +94,18 @@ namespace Lorvazo.net
                     ServerOut.EmitOnPing = true;
                     ServerOut.OnError += ServerOut_OnError;
                     ServerOut.Connect();
-                    Console.WriteLine("WSS Connection: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                    Console.WriteLine("WSS Connection: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                     SendServer(Lorvazo.Shared.PublicServers.V1.Enums.DataType.Login, new WSSLogin() { Token = request.Token });
                     while (Token is null && Error is null) Thread.Sleep(200);
                     if (Error is not null) throw new Exception(Error);
-                    Console.WriteLine("WSS Login: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                    Console.WriteLine("WSS Login: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                     if (Token is null) throw new Exception("Server did not send a token");
                     CanRequest = true;
                     var id = long.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(Token.Split('.')[0])));
                     User = await GetUser<SocketAppUser>(id, CancellationToken);
                     ConnectionStatus = ConnectionStatus.LoggedIn;
                     if (Password is not null) User.Username = Username;
-                    Console.WriteLine("Get our info: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                    Console.WriteLine("Get our info: " + DateTime.UtcNow.Subtract(start).ToString("g"));
 
                     _ = Task.Run(async () =>
                     {
@@ -123,7 +123,7 @@ namespace Lorvazo.net
                             }
                             else request = await GetFromServer<StorageInfoSTC>(
                                     "OfflineData/Info", StorageInfoSTCContext.Default.StorageInfoSTC, CancellationToken, new KeyValuePair<string, string>("storage_id", Storage.StorageID.ToString()));
-                            Console.WriteLine("Offline Data Info: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                            Console.WriteLine("Offline Data Info: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                             if (request.Update)
                             {
                                 EncryptionHandler.Hash = Storage.UpdateStorage(Convert.FromBase64String(request.Password));
@@ -131,7 +131,7 @@ namespace Lorvazo.net
                                     "OfflineData/Info", new() { Password = Convert.ToBase64String(AES.Encrypt(EncryptionHandler.Hash, Storage.GetResourceBytes(StorageDirectory.StorageInfo, "lpk"))) },
                                     StorageInfoCTSContext.Default.StorageInfoCTS, StorageInfoSTCContext.Default.StorageInfoSTC,
                                     CancellationToken, new KeyValuePair<string, string>("storage_id", Storage.StorageID.ToString()));
-                                Console.WriteLine("Data Update: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                                Console.WriteLine("Data Update: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                             }
                         }
                         catch (Exception e) { FailedSystems.Add(new("Data Storage", e.Message, e)); }
@@ -141,14 +141,14 @@ namespace Lorvazo.net
                             catch (Exception)
                             {
                                 EncryptionHandler.SetKey(0, new LocalKeyInfo() { EncryptionType = EncryptionType.Unencrypted, Key = string.Empty });
-                                Console.WriteLine("Key 0: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                                Console.WriteLine("Key 0: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                             }
                         }
                         catch (Exception e) { FailedSystems.Add(new("Key Generation", "Key 0 Failed to generate", e)); }
                         try
                         {
                             _ = await UpdateStatus(UserStatus.Fading, CancellationToken);
-                            Console.WriteLine("Status: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                            Console.WriteLine("Status: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                         }
                         catch (Exception e) { FailedSystems.Add(new("Auto Status", "Failed to set status on the server", e)); }
                         try { _ = await GetRoles(); }
@@ -157,7 +157,7 @@ namespace Lorvazo.net
                         {
                             KeyValuePair<string, string> stor = new("storage_id", Storage.StorageID.ToString());
                             var response = await GetFromServer<OfflineDataBlobSTC>("OfflineData", OfflineDataBlobSTCContext.Default.OfflineDataBlobSTC, CancellationToken, stor);
-                            Console.WriteLine("Offline Data: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                            Console.WriteLine("Offline Data: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                             if (response is not null && response.Error is null && response.Data is not null && response.Data.Length != 0)
                             {
                                 string pkey = Storage.GetResourceKeyRaw(StorageDirectory.ServerKeys, "pkey", EncryptionHandler.Hash);
@@ -176,7 +176,7 @@ namespace Lorvazo.net
                                 EncryptionType = EncryptionType.RSA
                             };
                             _ = await SendServer<KeyPostCTS, STC>("Keys/SetOfflineKey", req, KeyPostCTSContext.Default.KeyPostCTS, STCContext.Default.STC, CancellationToken.None, stor);
-                            Console.WriteLine("Offline Key: " + DateTime.UtcNow.Subtract(sw).ToString("g"));
+                            Console.WriteLine("Offline Key: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                             EncryptionHandler.OfflinePublicKey = null;
                             EncryptionHandler.OfflinePrivateKey = null;
                         }
@@ -202,14 +202,12 @@ namespace Lorvazo.net
             };
             if (GenerateEncryption)
                 new Thread(Server.EncryptionHandler.GenerateKeys).Start();
-            var sw = DateTime.UtcNow;
+            var start = DateTime.UtcNow;
             ServerInfoSTC? response = null;
             try
             {
                 response = await Server.GetFromServer<ServerInfoSTC>("socketserver", ServerInfoSTCContext.Default.ServerInfoSTC, CancellationToken.None);
-                ServerEncryption sEnc = Server.EncryptionHandler;
-                HttpClient client = new();
-                sEnc.ServerPublicKey = await (await client.GetAsync($"http{(Server.Secure ? "s" : "")}://{Server.Domain}/{Server.ApiVersion}/Keys/PublicKey")).Content.ReadAsStringAsync();
+                Server.EncryptionHandler.ServerPublicKey = await (await new HttpClient().GetAsync($"http{(Server.Secure ? "s" : "")}://{Server.Domain}/{Server.ApiVersion}/Keys/PublicKey")).Content.ReadAsStringAsync();
             }
             catch (Exception e)
             {
@@ -227,8 +225,7 @@ namespace Lorvazo.net
                         try
                         {
                             response = await Server.GetFromServer<ServerInfoSTC>("socketserver", ServerInfoSTCContext.Default.ServerInfoSTC, CancellationToken.None);
-                            ServerEncryption sEnc = Server.EncryptionHandler;
-                            sEnc.ServerPublicKey = await ((await new HttpClient().GetAsync($"http{(Server.Secure ? "s" : "")}://{Server.Domain}/{Server.ApiVersion}/Keys/PublicKey")).Content.ReadAsStringAsync());
+                            Server.EncryptionHandler.ServerPublicKey = await (await new HttpClient().GetAsync($"http{(Server.Secure ? "s" : "")}://{Server.Domain}/{Server.ApiVersion}/Keys/PublicKey")).Content.ReadAsStringAsync();
                             Console.WriteLine("Public server '{0}' connection restored by alternate server '{1}' using API {2}.", Domain, Server.Domain, API_Version);
                             break;
                         }
@@ -250,7 +247,7 @@ namespace Lorvazo.net
             Server.wssurl = response.WSSv4Address;
             Server.ServerType = ServerType.Public;
             Server.OwnerID = response.Owner;
-            Console.WriteLine("Connected to public server '{0}' using API {1} in {4}.\nServer Name: {2}\nServer Description: {3}", Domain, API_Version, Server.Name, Server.Description, DateTime.UtcNow.Subtract(sw).ToString("g"));
+            Console.WriteLine("Connected to public server '{0}' using API {1} in {4}.\nServer Name: {2}\nServer Description: {3}", Domain, API_Version, Server.Name, Server.Description, DateTime.UtcNow.Subtract(start).ToString("g"));
             return Server;
         }
 
@@ -589,7 +586,6 @@ namespace Lorvazo.net
         }
         public async Task<SocketChannel> MakeChannel(SocketCategory parent, string Name, string Decription)
         {
-            string address = "SocketChannel";
             ChannelPostCTS info = new()
             {
                 Name = Convert.ToBase64String(Encoding.UTF8.GetBytes(Name)),
@@ -606,7 +602,7 @@ namespace Lorvazo.net
                 Type = ChannelType.Text,
                 PictureType = PictureType.None
             };
-            var request = await SendServer<ChannelPostCTS, ChannelSTC>(address, info, ChannelPostCTSContext.Default.ChannelPostCTS, ChannelSTCContext.Default.ChannelSTC, CancellationToken.None);
+            var request = await SendServer<ChannelPostCTS, ChannelSTC>("SocketChannel", info, ChannelPostCTSContext.Default.ChannelPostCTS, ChannelSTCContext.Default.ChannelSTC, CancellationToken.None);
             return new SocketChannel()
             {
                 ID = request.ID,

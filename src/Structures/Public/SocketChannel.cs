@@ -44,14 +44,14 @@ namespace Lorvazo.net.Structures.Public
         {
             if (count > 200) throw new Exception("You can not request more than 200 messages at a time");
             if (count < 1) throw new Exception("You must request at least 1 message");
-            var o = await Server.GetFromServer("SocketBulkMessage", SocketBulkMessageSTCContext.Default.SocketBulkMessageSTC,
+            var response = await Server.GetFromServer("SocketBulkMessage", SocketBulkMessageSTCContext.Default.SocketBulkMessageSTC,
                 CancellationToken, [new KeyValuePair<string, string>("id", ID.ToString()), new KeyValuePair<string, string>("mostrecentid", Last.ID.ToString()), new KeyValuePair<string, string>("messages", count.ToString())]);
-            if (o is not null && o.Error is null)
+            if (response is not null && response.Error is null)
             {
-                if (o.Messages is null) o.Messages = [];
+                if (response.Messages is null) response.Messages = [];
                 var messages = new List<SocketMessage>();
 
-                Parallel.ForEach(o.Messages, new ParallelOptions() { MaxDegreeOfParallelism = 6 }, i =>
+                Parallel.ForEach(response.Messages, new ParallelOptions() { MaxDegreeOfParallelism = 6 }, i =>
                 {
                     if (i.EncryptionKey == 0)
                     {
@@ -108,7 +108,7 @@ namespace Lorvazo.net.Structures.Public
                         }
                     }
                 });
-                foreach (var m in o.Messages)
+                foreach (var m in response.Messages)
                 {
                     var ids = new List<long>();
                     var files = new List<SocketFile>();
@@ -148,26 +148,26 @@ namespace Lorvazo.net.Structures.Public
             }
             else
             {
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.InvalidToken) throw new Exception("Your current token is no longer valid");
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.ServerError) throw new Exception("Error from server: " + o.ErrorMessage);
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.MissingPostData) throw new Exception(o.ErrorMessage);
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.MissingHeader) throw new Exception("The header sent to the server was not found. This may be because you app is couropt or you are using the wron API version");
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.Forbidden) throw new Exception("You are not allowed to do this request");
-                throw new Exception(o?.Error.ToString());
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.InvalidToken) throw new Exception("Your current token is no longer valid");
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.ServerError) throw new Exception("Error from server: " + response.ErrorMessage);
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.MissingPostData) throw new Exception(response.ErrorMessage);
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.MissingHeader) throw new Exception("The header sent to the server was not found. This may be because you app is couropt or you are using the wron API version");
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.Forbidden) throw new Exception("You are not allowed to do this request");
+                throw new Exception(response?.Error.ToString());
             }
         }
         public async Task<IReadOnlyList<SocketMessage>> GetMessages(CancellationToken CancellationToken, int count = 50)
         {
             if (count > 200) throw new Exception("You can not request more than 200 messages at a time");
             if (count < 1) throw new Exception("You must request at least 1 message");
-            var o = await Server.GetFromServer("SocketBulkMessage", SocketBulkMessageSTCContext.Default.SocketBulkMessageSTC,
+            var response = await Server.GetFromServer("SocketBulkMessage", SocketBulkMessageSTCContext.Default.SocketBulkMessageSTC,
                  CancellationToken, [new KeyValuePair<string, string>("id", ID.ToString()), new KeyValuePair<string, string>("messages", count.ToString())]);
-            if (o is not null && o.Error is null)
+            if (response is not null && response.Error is null)
             {
-                if (o.Messages is null) o.Messages = [];
+                if (response.Messages is null) response.Messages = [];
                 var messages = new List<SocketMessage>();
 
-                Parallel.ForEach(o.Messages, new ParallelOptions() { MaxDegreeOfParallelism = 6 }, i =>
+                Parallel.ForEach(response.Messages, new ParallelOptions() { MaxDegreeOfParallelism = 6 }, i =>
                 {
                     if (i.EncryptionKey == 0)
                     {
@@ -224,7 +224,7 @@ namespace Lorvazo.net.Structures.Public
                         }
                     }
                 });
-                foreach (var m in o.Messages)
+                foreach (var m in response.Messages)
                 {
                     var ids = new List<long>();
                     var files = new List<SocketFile>();
@@ -262,12 +262,12 @@ namespace Lorvazo.net.Structures.Public
             }
             else
             {
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.InvalidToken) throw new Exception("Your current token is no longer valid");
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.ServerError) throw new Exception("Error from server: " + o.ErrorMessage);
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.MissingPostData) throw new Exception(o.ErrorMessage);
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.MissingHeader) throw new Exception("The header sent to the server was not found. This may be because you app is couropt or you are using the wron API version");
-                if (o?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.Forbidden) throw new Exception("You are not allowed to do this request");
-                throw new Exception(o?.Error.ToString());
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.InvalidToken) throw new Exception("Your current token is no longer valid");
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.ServerError) throw new Exception("Error from server: " + response.ErrorMessage);
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.MissingPostData) throw new Exception(response.ErrorMessage);
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.MissingHeader) throw new Exception("The header sent to the server was not found. This may be because you app is couropt or you are using the wron API version");
+                if (response?.Error == Lorvazo.Shared.PublicServers.V1.Enums.ErrorCode.Forbidden) throw new Exception("You are not allowed to do this request");
+                throw new Exception(response?.Error.ToString());
             }
         }
 
