@@ -15,8 +15,12 @@ else if (!await server.Login(username, password, CancellationToken.None))
 {
     string picture = Path.GetTempFileName();
     File.WriteAllBytes(picture, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
-    if (!await server.CreateAccount(username, password, username, picture, CancellationToken.None))
-        return 1;
+    try
+    {
+        if (!await server.CreateAccount(username, password, username, picture, CancellationToken.None))
+            return 1;
+    }
+    finally { File.Delete(picture); }
     Console.WriteLine($"Created the account '{username}'.");
 }
 // The status is set in the background after the login.

@@ -128,7 +128,7 @@ namespace Lorvazo.net
                         }
                         throw new Exception("Something went wrong getting your user infermation" + "\n" + ErrorText);
                     }
-                    UpdateStatus(Lorvazo.Shared.PublicServers.V1.Enums.UserStatus.Online, CancellationToken);
+                    _ = UpdateStatus(Lorvazo.Shared.PublicServers.V1.Enums.UserStatus.Online, CancellationToken).Result;
                     EncryptionHandler.Hash = EncryptionHandler.LocalPasswordEncrypt(Encoding.Unicode.GetBytes(Username.ToLower() + Password));
                     var Blob = GetFromServer<OfflineDataBlobSTC>("Keys/GetOfflineData", OfflineDataBlobSTCContext.Default.OfflineDataBlobSTC, CancellationToken).Result;
                     if (Blob is not null)
@@ -155,10 +155,10 @@ namespace Lorvazo.net
                         }
                     }
                     File.WriteAllText("LastPassVer.txt", EncryptionHandler.PasswordVersion.ToString());
-                    Storage.SetResourceKey(StorageDirectory.ServerKeys, "pkey", EncryptionHandler.Hash, EncryptionHandler.OfflinePrivateKey);
                     using var Sender = new HttpClient();
                     Sender.DefaultRequestHeaders.Add("token", Token);
-                    _ = Sender.PostAsync($"{(Secure ? "https" : "http")}://{Domain}/{ApiVersion}/Keys/SetOfflineKey", new StringContent(EncryptionHandler.OfflinePublicKey)).Result;
+                    Sender.PostAsync($"{(Secure ? "https" : "http")}://{Domain}/{ApiVersion}/Keys/SetOfflineKey", new StringContent(EncryptionHandler.OfflinePublicKey)).Result.EnsureSuccessStatusCode();
+                    Storage.SetResourceKey(StorageDirectory.ServerKeys, "pkey", EncryptionHandler.Hash, EncryptionHandler.OfflinePrivateKey);
                     foreach (MainSocketChannel a in chans)
                     {
                         _ = a.Members;
@@ -191,7 +191,8 @@ namespace Lorvazo.net
             {
                 var C = await GetChannel<MainSocketDMChannel>((long)data.Channel, MainSocketDMChannelContext.Default.MainSocketDMChannel, CancellationToken);
                 C.StartKeyProcessAsync(CancellationToken);
-                chans.Add(C);
+                if (!chans.Contains(C))
+                    chans.Add(C);
             }
             else if (data?.Error != null || data?.ErrorMessage != null)
             {
@@ -226,7 +227,8 @@ namespace Lorvazo.net
                 {
                     var C = await GetChannel<MainSocketDMChannel>((long)json.Channel, MainSocketDMChannelContext.Default.MainSocketDMChannel, CancellationToken);
                     C.StartKeyProcessAsync(CancellationToken);
-                    chans.Add(C);
+                    if (!chans.Contains(C))
+                        chans.Add(C);
                 }
             }
             var a = await GetUser<MainSocketRemoteUser>(code, MainSocketRemoteUserContext.Default.MainSocketRemoteUser, CancellationToken);
@@ -303,7 +305,7 @@ namespace Lorvazo.net
                 {
                     if (chans.Any(s => s.Id == request.Id))
                     {
-                        foreach (var item in chans.Where(s => s.Id == request.Id))
+                        foreach (var item in chans.Where(s => s.Id == request.Id).ToList())
                         {
                             chans.Remove(item);
                         }
@@ -408,29 +410,32 @@ namespace Lorvazo.net
         }
         internal async Task<Tuser> GetUser<Tuser>(long UserId, JsonTypeInfo<Tuser> Json, CancellationToken CancellationToken) where Tuser : MainSocketUserBase, new()
         {
-            if (people.Count > 0)
+            lock (people)
             {
-                if (people.Any(s => s.Id == UserId))
+                if (people.Count > 0)
                 {
-                    var a = people.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
-                    if (a is MainSocketRemoteUser known)
+                    if (people.Any(s => s is Tuser && s.Id == UserId))
                     {
-                        if (known.Channel == null)
+                        var a = people.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
+                        if (a is MainSocketRemoteUser known)
                         {
-                            foreach (MainSocketDMChannel Dm in chans.OfType<MainSocketDMChannel>())
+                            if (known.Channel == null)
                             {
-                                if (Dm.Type == ChannelType.DM && Dm.Id != 0 && Dm.MemberIdList != null)
+                                foreach (MainSocketDMChannel Dm in chans.OfType<MainSocketDMChannel>())
                                 {
-                                    if (Dm.MemberIdList.Any(s => s == UserId))
+                                    if (Dm.Type == ChannelType.DM && Dm.Id != 0 && Dm.MemberIdList != null)
                                     {
-                                        known.Channel = Dm;
+                                        if (Dm.MemberIdList.Any(s => s == UserId))
+                                        {
+                                            known.Channel = Dm;
 
+                                        }
                                     }
                                 }
                             }
                         }
+                        return a;
                     }
-                    return a;
                 }
             }
             while (!CanRequest) ;
@@ -439,13 +444,16 @@ namespace Lorvazo.net
             {
                 throw new Exception("Server did not return a user");
             }
-            if (people.Count > 0)
+            lock (people)
             {
-                if (people.Any(s => s.Id == UserId))
+                if (people.Count > 0)
                 {
-                    foreach (var a in people.Where(s => s.Id == UserId))
+                    if (people.Any(s => s.Id == UserId))
                     {
-                        people.Remove(a);
+                        foreach (var a in people.Where(s => s.Id == UserId).ToList())
+                        {
+                            people.Remove(a);
+                        }
                     }
                 }
             }
@@ -466,7 +474,10 @@ namespace Lorvazo.net
                     }
                 }
             }
-            people.Add(request);
+            lock (people)
+            {
+                people.Add(request);
+            }
             return request;
 
         }
@@ -519,7 +530,7 @@ namespace Lorvazo.net
                             user.Status = status.after;
                             var old = user.Clone();
                             old.Status = status.before;
-                            StatusUpdate(old, user);
+                            StatusUpdate?.Invoke(old, user);
                         }
                         break;
                     case DataType.Friend_Request:
@@ -539,7 +550,8 @@ namespace Lorvazo.net
                             if (ReqRes.Channel != null && ReqRes.Id != null && ReqRes.Result != null)
                             {
                                 var Chan = GetChannel<MainSocketDMChannel>((long)ReqRes.Channel, MainSocketDMChannelContext.Default.MainSocketDMChannel, CancellationToken.None).Result;
-                                chans.Add(Chan);
+                                if (!chans.Contains(Chan))
+                                    chans.Add(Chan);
                                 var Friend = GetUser<MainSocketRemoteUser>((long)ReqRes.Id, MainSocketRemoteUserContext.Default.MainSocketRemoteUser, CancellationToken.None).Result;
 
                                 if (FriendRequestResult != null)

@@ -169,13 +169,15 @@ namespace Lorvazo.net
                                 }
                             }
                             File.WriteAllText("LastPassVer.txt", EncryptionHandler.PasswordVersion.ToString());
-                            Storage.SetResourceKey(StorageDirectory.ServerKeys, "pkey", EncryptionHandler.Hash, EncryptionHandler.OfflinePrivateKey);
                             KeyPostCTS req = new()
                             {
                                 Data = Convert.ToBase64String(Encoding.UTF8.GetBytes(EncryptionHandler.OfflinePublicKey!))!,
                                 EncryptionType = EncryptionType.RSA
                             };
-                            _ = await SendServer<KeyPostCTS, STC>("Keys/SetOfflineKey", req, KeyPostCTSContext.Default.KeyPostCTS, STCContext.Default.STC, CancellationToken.None, stor);
+                            STC keyResponse = await SendServer<KeyPostCTS, STC>("Keys/SetOfflineKey", req, KeyPostCTSContext.Default.KeyPostCTS, STCContext.Default.STC, CancellationToken.None, stor);
+                            if (keyResponse.Error is not null)
+                                throw new Exception(keyResponse.ErrorMessage);
+                            Storage.SetResourceKey(StorageDirectory.ServerKeys, "pkey", EncryptionHandler.Hash, EncryptionHandler.OfflinePrivateKey);
                             Console.WriteLine("Offline Key: " + DateTime.UtcNow.Subtract(start).ToString("g"));
                             EncryptionHandler.OfflinePublicKey = null;
                             EncryptionHandler.OfflinePrivateKey = null;
@@ -211,6 +213,7 @@ namespace Lorvazo.net
             }
             catch (Exception e)
             {
+                response = null;
                 var localServer = Server.Storage.GetJson<LocalServerInfo>(StorageDirectory.ServerInfo, "server.json", true, LocalServerInfoContext.Default.LocalServerInfo);
                 Server.Name = localServer.Name;
                 Server.Description = localServer.Description;
@@ -229,7 +232,7 @@ namespace Lorvazo.net
                             Console.WriteLine("Public server '{0}' connection restored by alternate server '{1}' using API {2}.", Domain, Server.Domain, API_Version);
                             break;
                         }
-                        catch { }
+                        catch { response = null; }
                     }
                 }
                 if (response is null)
@@ -275,7 +278,7 @@ namespace Lorvazo.net
             {
                 case null:
                     if (cats.Count > 0 && cats.Any(s => s.ID == request.ID))
-                        foreach (SocketCategory i in cats.Where(s => s.ID == request.ID))
+                        foreach (SocketCategory i in cats.Where(s => s.ID == request.ID).ToList())
                             cats.Remove(i);
                     string _Description;
                     if (request.DescriptionEncryptionKey == 0)
@@ -341,7 +344,7 @@ namespace Lorvazo.net
             {
                 case null:
                     if (chans.Count > 0 && chans.Any(s => s.ID == request.ID))
-                        foreach (SocketChannel i in chans.Where(s => s.ID == request.ID))
+                        foreach (SocketChannel i in chans.Where(s => s.ID == request.ID).ToList())
                             chans.Remove(i);
                     string _Description;
                     if (request.DescriptionEncryptionKey == 0)
@@ -575,7 +578,7 @@ namespace Lorvazo.net
             if (Name is not null)
                 role.DisplayName = request.DisplayName;
             if (Color is not null)
-                role.Colors = new Color[1] { new Color(request.Color) };
+                role.Colors = request.ColorType == ColorType.Color ? new Color[1] { new Color(request.Color) } : Enumerable.Range(0, request.Color.Length / 8).Select(i => new Color(request.Color.Substring(i * 8, 8))).ToArray();
             if (colorType is not null)
                 role.ColorType = request.ColorType;
             return role;
@@ -626,15 +629,17 @@ namespace Lorvazo.net
 
         public async Task<Tuser> GetUser<Tuser>(long UserId, CancellationToken CancellationToken) where Tuser : SocketUser, new()
         {
-            if (people.Count > 0 && people.Any(s => s.Id == UserId))
-                return people.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
+            lock (people)
+                if (people.Count > 0 && people.Any(s => s is Tuser && s.Id == UserId))
+                    return people.Where(s => s is Tuser && s.Id == UserId).Cast<Tuser>().FirstOrDefault();
             while (!CanRequest);
             SocketUserSTC? request = await GetFromServer<SocketUserSTC>("socketuser", SocketUserSTCContext.Default.SocketUserSTC, CancellationToken, new KeyValuePair<string, string>("id", UserId.ToString()));
             if (request is null)
                 throw new Exception("Server did not return a user");
-            if (people.Count > 0 && people.Any(s => s.Id == UserId))
-                foreach (var i in people.Where(s => s.Id == UserId))
-                    _ = people.Remove(i);
+            lock (people)
+                if (people.Count > 0 && people.Any(s => s.Id == UserId))
+                    foreach (var i in people.Where(s => s.Id == UserId).ToList())
+                        _ = people.Remove(i);
             if (request.Error is not null)
                 throw new Exception($"Something went wrong getting your user information\n{request.Error}: {request.ErrorMessage}");
             Tuser NewUser;
@@ -661,20 +666,23 @@ namespace Lorvazo.net
                     Status = request.Status
                 } as Tuser;
             }
-            people.Add(NewUser);
+            lock (people)
+                people.Add(NewUser);
             return NewUser;
         }
         public Tuser GetUser<Tuser>(long UserId) where Tuser : SocketUser, new()
         {
-            if (people.Count > 0 && people.Any(s => s.Id == UserId))
-                return people.Where(s => s is Tuser && s.Id == UserId).FirstOrDefault() as Tuser;
+            lock (people)
+                if (people.Count > 0 && people.Any(s => s is Tuser && s.Id == UserId))
+                    return people.Where(s => s is Tuser && s.Id == UserId).FirstOrDefault() as Tuser;
             while (!CanRequest);
             SocketUserSTC? request = GetFromServerRaw<SocketUserSTC>("socketuser", SocketUserSTCContext.Default.SocketUserSTC, new KeyValuePair<string, string>("id", UserId.ToString()));
             if (request is null)
                 throw new Exception("Server did not return a user");
-            if (people.Count > 0 && people.Any(s => s.Id == UserId))
-                foreach (var i in people.Where(s => s.Id == UserId))
-                    _ = people.Remove(i);
+            lock (people)
+                if (people.Count > 0 && people.Any(s => s.Id == UserId))
+                    foreach (var i in people.Where(s => s.Id == UserId).ToList())
+                        _ = people.Remove(i);
             if (request is null || request.Error is not null)
                 throw new Exception($"Something went wrong getting your user information\n{(request is null || request.Error is null ? "User was null" : $"{request.Error}: {request.ErrorMessage}")}");
             Tuser NewUser = new();
@@ -701,7 +709,8 @@ namespace Lorvazo.net
                     Status = request.Status
                 } as Tuser;
             }
-            people.Add(NewUser);
+            lock (people)
+                people.Add(NewUser);
             return NewUser;
         }
         public async Task<ServerProfile> GetProfile(long ProfileId, CancellationToken CancellationToken)
@@ -829,8 +838,8 @@ namespace Lorvazo.net
                             else
                             {
                                 user = GetUser<SocketUser>(data.User);
-                                user.Status = data.After;
                             }
+                            user.Status = data.After;
                             StatusUpdate?.Invoke(data.Before, user);
                         }
                         break;
@@ -893,7 +902,7 @@ namespace Lorvazo.net
                                 var key = EncryptionHandler.GetKey(file.NameKey);
                                 if (key.EncryptionType == EncryptionType.RSA)
                                     file.Name = RSA.Decrypt(Convert.FromBase64String(file.Name), key.Key, file.NameEncoder);
-                                else file.Name = Generic.Encoders[(int)file.NameEncoder].GetString(Convert.FromBase64String(file.Name));
+                                else file.Name = Generic.Encoders[(int)file.NameEncoder].GetString(AES.Decrypt(Convert.FromBase64String(file.Name), key.Key));
                             }
                             fIDs.Add(file.ID);
                             _files.Add(new()

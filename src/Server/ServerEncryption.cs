@@ -49,6 +49,7 @@ namespace Lorvazo.net
                 (MyPublicKey, myPrivateKey) = JacobTechEncryption.Encryption.RSA.GenerateKeys();
                 (OfflinePublicKey, OfflinePrivateKey) = JacobTechEncryption.Encryption.RSA.GenerateKeys();
                 Generated = true;
+                Generating = false;
             }
         }
 

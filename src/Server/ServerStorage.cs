@@ -56,7 +56,8 @@ public class ServerStorage
         if (!File.Exists(Loc))
         {
             TResult Result = new();
-            File.WriteAllText(Loc, JsonSerializer.Serialize(Result, JsonInfo));
+            if (CreateOnMissing)
+                File.WriteAllText(Loc, JsonSerializer.Serialize(Result, JsonInfo));
             return Result;
         }
         using Stream s = GetResourceStream(Loc);

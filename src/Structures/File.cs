@@ -28,10 +28,16 @@ public class File : STC
     public async Task DownloadBytes(string Loc, long key, CancellationToken CancellationToken)
     {
         string path = System.IO.Path.GetTempFileName();
-        await Server.GetFromServer("SocketMessage/GetFile/" + Id, path, CancellationToken);
-        var k = key == 0 ? this.key : Server.EncryptionHandler.GetChannelKey(key);
-        JacobTechEncryption.Encryption.AES.DecryptToFile(System.IO.File.ReadAllBytes(path), k, Loc);
-        System.IO.File.Delete(path);
+        try
+        {
+            await Server.GetFromServer("SocketMessage/GetFile/" + Id, path, CancellationToken);
+            var k = key == 0 ? this.key : Server.EncryptionHandler.GetChannelKey(key);
+            JacobTechEncryption.Encryption.AES.DecryptToFile(System.IO.File.ReadAllBytes(path), k, Loc);
+        }
+        finally
+        {
+            System.IO.File.Delete(path);
+        }
     }
     public void SetFile(string path)
     {
@@ -47,12 +53,19 @@ public class File : STC
         if (Name != null)
             Name = Convert.ToBase64String(JacobTechEncryption.Encryption.RSA.Encrypt(Encoding.UTF8.GetBytes(Name), ChannelKey, false));
         string NPath = JacobTechEncryption.Encryption.AES.EncryptFile(loc, ChannelKey);
-        var i = await Server.SendServer<File>("SocketMessage/UploadFile", NPath, FileContext.Default.File, CancellationToken, new KeyValuePair<string, string>("name", Name));
+        File i;
         try
         {
-            System.IO.File.Delete(NPath);
+            i = await Server.SendServer<File>("SocketMessage/UploadFile", NPath, FileContext.Default.File, CancellationToken, new KeyValuePair<string, string>("name", Name));
         }
-        catch { }
+        finally
+        {
+            try
+            {
+                System.IO.File.Delete(NPath);
+            }
+            catch { }
+        }
         if (i.Error.HasValue)
             throw new Exception(i.ErrorMessage);
         Id = i.Id;

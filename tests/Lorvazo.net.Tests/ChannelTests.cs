@@ -41,6 +41,15 @@ public class ChannelTests
 
         var unknown = await Assert.ThrowsAnyAsync<Exception>(() => server.GetCategory<SocketCategory>(999999, None));
         Assert.Equal("The server rejected your request", unknown.Message);
+
+        // Two requests for the same category at once, and a channel and a category that leave a category after its lists were read.
+        PublicServer other = await StandIn.NewUser();
+        SocketCategory[] both = await Task.WhenAll(other.GetCategory<SocketCategory>(staff.ID, None), other.GetCategory<SocketCategory>(staff.ID, None));
+        Assert.All(both, c => Assert.Equal("Staff", c.Name));
+        home.Channels = [];
+        home.Categories = [inner[1].ID];
+        Assert.Empty(await home.GetChannels());
+        Assert.Equal(["Games"], (await home.GetCategories()).Select(c => c.Name));
     }
 
     [Fact]
@@ -124,11 +133,16 @@ public class ChannelTests
         foreach (PublicServer s in new[] { alice, bob })
             s.EncryptionHandler.SetKey(9, new LocalKeyInfo() { EncryptionType = EncryptionType.AES, Key = "a shared key" });
         channel.EncryptionKeys = [9];
-        SocketMessage secret = await channel.SendMessage("secret", null, null, Array.Empty<string>());
+        // Its file's name is encrypted with the key too, as another client may send it.
+        ServerFileInfoSTC hidden = await alice.SendServer<ServerFileInfoSTC>("SocketFile", file, ServerFileInfoSTCContext.Default.ServerFileInfoSTC, None,
+            new("name_encoder", "0"), new("encoder", "0"), new("name_encryption", "9"), new("encryption", "0"), new("name", Convert.ToBase64String(JacobTechEncryption.Encryption.AES.Encrypt(System.Text.Encoding.UTF8.GetBytes("hidden.txt"), "a shared key"))));
+        SocketMessage secret = await channel.SendMessage("secret", null, null, new SocketFile() { ID = hidden.ID, Server = alice });
         SocketMessage last = await channel.SendMessage("last", null, null, Array.Empty<string>());
         await StandIn.Until(() => received.Any(m => m.ID == last.ID));
         Assert.Equal("secret", received.First(m => m.ID == secret.ID).Context);
+        Assert.Equal("hidden.txt", received.First(m => m.ID == secret.ID)._Files[0].Name);
         Assert.Equal(["secret", "last"], (await seen.GetMessages(None, 2)).Select(m => m.Context));
+        Assert.Equal("hidden.txt", (await seen.GetMessages(None, 2))[0]._Files[0].Name);
         Assert.Equal("secret", (await seen.GetMessages(None, last, 1))[0].Context);
 
         // An upload that the server rejects (nobody logged in) fails.

@@ -73,11 +73,12 @@ public class MainServerTests
 
         MainSocketRemoteUser friend = await b.SendFriendResult(a.User.Id, true, None);
 
-        long channel = b.chans.First().Id;
+        long channel = Assert.Single(b.chans).Id;
         Assert.Equal(a.User.Id, friend.Id);
         Assert.Equal(channel, friend.Channel.Id);
         await StandIn.Until(() => results.Count == 1);
         Assert.Equal((b.User.Id, true), (results[0].User.Id, results[0].Result));
+        Assert.Equal(channel, Assert.Single(a.chans).Id);
         await StandIn.Until(() => HasKey(a, channel));
         Assert.Equal(b.EncryptionHandler.GetChannelKey(channel), a.EncryptionHandler.GetChannelKey(channel));
 
@@ -94,7 +95,9 @@ public class MainServerTests
         var (_, b, channel) = await Friends(email);
         // A new start of the first user: nothing cached from before the friendship.
         MainServer a = await StandIn.MainUser(email);
+        MainSocketDMChannel[] both = await Task.WhenAll(a.GetChannel<MainSocketDMChannel>(channel, None), a.GetChannel<MainSocketDMChannel>(channel, None));
         MainSocketDMChannel dm = await a.GetChannel<MainSocketDMChannel>(channel, None);
+        Assert.Contains(dm, both);
         Assert.Equal(ChannelType.DM, dm.Type);
         Assert.Same(dm, await a.GetChannel<MainSocketTextChannel>(channel, None));
         MainSocketRemoteUser other = await a.GetUser<MainSocketRemoteUser>(b.User.Id, None);
@@ -103,6 +106,7 @@ public class MainServerTests
         Assert.Same(dm, other.Channel);
         Assert.Same(other, dm.User);
         Assert.Equal(a.User.Id, (await a.GetUser<MainSocketAppUser>(a.User.Id, None)).Id);
+        Assert.Equal(a.User.Id, (await a.GetUser<MainSocketRemoteUser>(a.User.Id, None)).Id);
         PublicKeyInfoCheck(await ((IUser)other).GetUserKeys(None), b);
 
         MainServer carol = await StandIn.MainUser("carol@example.com", "carol-password");
@@ -150,7 +154,11 @@ public class MainServerTests
         try
         {
             await hello.Files[0].DownloadBytes(download, 0, None);
-            // The encrypted download is not left behind.
+            // The encrypted download is not left behind, nor the encrypted copy of an upload that is cancelled.
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath()));
+            var cancelled = new Structures.File();
+            cancelled.SetFile(path);
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => dm.SendMessage("never", new CancellationToken(true), cancelled));
             Assert.Empty(Directory.GetFiles(Path.GetTempPath()));
         }
         finally { Environment.SetEnvironmentVariable("TMPDIR", temp); }
@@ -172,6 +180,20 @@ public class MainServerTests
     {
         var (a, b, _) = await Friends();
         await StandIn.Until(() => a.User.Status == UserStatus.Online);
+        // Without a handler the change is still taken, and no error is reported.
+        MainSocketRemoteUser seen = await b.GetUser<MainSocketRemoteUser>(a.User.Id, None);
+        TextWriter console = Console.Out;
+        StringWriter output = new();
+        Console.SetOut(TextWriter.Synchronized(output));
+        try
+        {
+            await a.UpdateStatus(UserStatus.Offline, None);
+            await StandIn.Until(() => seen.Status == UserStatus.Offline);
+            await a.UpdateStatus(UserStatus.Online, None);
+            await StandIn.Until(() => seen.Status == UserStatus.Online);
+        }
+        finally { Console.SetOut(console); }
+        Assert.DoesNotContain("NullReferenceException", output.ToString());
         List<(MainSocketRemoteUser Old, MainSocketRemoteUser User)> updates = [];
         b.StatusUpdate += (old, user) => { lock (updates) updates.Add((old, user)); return Task.CompletedTask; };
 

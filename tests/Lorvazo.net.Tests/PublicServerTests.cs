@@ -52,6 +52,7 @@ public class PublicServerTests
         Assert.Equal(ConnectionStatus.LoggedIn, server.ConnectionStatus);
         Assert.StartsWith("creator", server.User.Username);
         Assert.Contains(server.User, server.people);
+        Assert.False(server.EncryptionHandler.Generating);
         Assert.True(server.User.Id > server.OwnerID);
     }
 

@@ -29,6 +29,8 @@ public class RoleUserTests
         Assert.Equal(["FF0000FF", "00FF00FF", "0000FFFF"], roles.Single(r => r.DisplayName == "restricted").Colors.Select(c => c.Value));
         Assert.Equal(2, moderators.MembersListID.Length);
         Assert.Equal(moderators.MembersListID, (await moderators.GetMembers()).Select(m => m.Id));
+        moderators.MLID = [alice.User.Id, bob.User.Id];
+        Assert.Equal([alice.User.Id, bob.User.Id], (await moderators.GetMembers()).Select(m => m.Id));
         Assert.Same(moderators, await alice.GetRole(moderators.ID));
         Assert.Equal(moderators.DisplayName, (await bob.GetRole(moderators.ID)).DisplayName);
         Assert.Equal(roles.Select(r => r.Index).OrderDescending(), roles.Order(new RoleComparer()).Select(r => r.Index));
@@ -48,6 +50,7 @@ public class RoleUserTests
         Assert.Equal(("helpers", "They help", ServerPermission.Read, 1), (seen.DisplayName, seen.Description, seen.ServerPermissions, seen.Index));
         Assert.Contains(events, e => !e.Created && e.Role.ID == made.ID);
         await alice.EditRole(made, Color: "FF0000FF00FF00FF", colorType: ColorType.Gradient);
+        Assert.Equal(["FF0000FF", "00FF00FF"], made.Colors.Select(c => c.Value));
         await StandIn.Until(() => seen.Colors.Length == 2);
     }
 
@@ -62,6 +65,7 @@ public class RoleUserTests
         SocketUser user = await owner.GetUser<SocketUser>(first.User.Id, None);
         Assert.Equal(first.User.Id, user.Id);
         Assert.Same(user, owner.GetUser<SocketUser>(first.User.Id));
+        Assert.Equal(first.User.Id, (await owner.GetUser<SocketAppUser>(first.User.Id, None)).Id);
         long restricted = (await owner.GetRoles()).Single(r => r.DisplayName == "restricted").MembersListID[0];
         Assert.Equal(3, owner.GetUser<SocketUser>(restricted).RoleIds.Length);
         Assert.Equal(System.IO.File.ReadAllBytes(picture), await user.GetAvatar(None));

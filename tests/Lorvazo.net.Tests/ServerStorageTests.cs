@@ -30,6 +30,8 @@ public class ServerStorageTests
         info = storage.GetJson(StorageDirectory.ServerInfo, "server.json", true, LocalServerInfoContext.Default.LocalServerInfo);
         Assert.Equal("Lobby", info.Name);
         Assert.Equal("b:2", info.AlternateServers[0].DomainAndPort);
+        Assert.Null(storage.GetJson(StorageDirectory.ServerInfo, "missing.json", false, LocalServerInfoContext.Default.LocalServerInfo).Name);
+        Assert.False(System.IO.File.Exists(storage.GetResourceDirectory(StorageDirectory.ServerInfo, "missing.json")));
     }
 
     [Fact]

@@ -99,25 +99,28 @@ namespace Lorvazo.net.JsonTypes.BaseTypes
         {
             if (Server.people == null)
                 Server.people = new List<IUser>();
-            if (Server.people.Count > 0 && Server.people.Any(s => s.Id == UserId))
+            lock (Server.people)
             {
-                var per = Server.people.Where(s => s is TUser && s.Id == UserId).Cast<TUser>().FirstOrDefault();
-                if (per is SocketRemoteUser remote)
-                    if (remote.Channel == null)
-                    {
-                        foreach (var item in Server.chans.Where(s => s is SocketDMChannel).Cast<SocketDMChannel>())
+                if (Server.people.Count > 0 && Server.people.Any(s => s is TUser && s.Id == UserId))
+                {
+                    var per = Server.people.Where(s => s is TUser && s.Id == UserId).Cast<TUser>().FirstOrDefault();
+                    if (per is SocketRemoteUser remote)
+                        if (remote.Channel == null)
                         {
-                            if ((Enums.ChannelType)item.Type == Enums.ChannelType.Dm && item.Id != 0 && item.MemberIdList != null)
+                            foreach (var item in Server.chans.Where(s => s is SocketDMChannel).Cast<SocketDMChannel>())
                             {
-                                if (item.MemberIdList.Any(s => s == UserId))
+                                if ((Enums.ChannelType)item.Type == Enums.ChannelType.Dm && item.Id != 0 && item.MemberIdList != null)
                                 {
-                                    remote.Channel = item;
+                                    if (item.MemberIdList.Any(s => s == UserId))
+                                    {
+                                        remote.Channel = item;
+                                    }
                                 }
                             }
                         }
-                    }
 
-                return per;
+                    return per;
+                }
             }
 
             do
@@ -130,11 +133,14 @@ namespace Lorvazo.net.JsonTypes.BaseTypes
             //
             // Get rid of old entries for this user.
             //
-            if (Server.people.Count > 0 && Server.people.Any(s => s.Id == UserId))
+            lock (Server.people)
             {
-                foreach (var item in Server.people.Where(s => s.Id == UserId).ToList())
+                if (Server.people.Count > 0 && Server.people.Any(s => s.Id == UserId))
                 {
-                    Server.people.Remove(item);
+                    foreach (var item in Server.people.Where(s => s.Id == UserId).ToList())
+                    {
+                        Server.people.Remove(item);
+                    }
                 }
             }
 
@@ -154,7 +160,8 @@ namespace Lorvazo.net.JsonTypes.BaseTypes
                     }
                 }
 
-            Server.people.Add(per2);
+            lock (Server.people)
+                Server.people.Add(per2);
 
             return per2;
         }

@@ -28,7 +28,7 @@ namespace Lorvazo.net.Structures.Public
         private List<SocketUser>? RawUsers;
         public async Task<SocketUser[]> GetMembers()
         {
-            if (RawUsers == null || RawUsers.Count != MembersListID.Length)
+            if (RawUsers == null || !RawUsers.Select(s => s.Id).SequenceEqual(MembersListID))
             {
                 RawUsers = new();
                 foreach (long UserID in MembersListID)

@@ -76,9 +76,10 @@ namespace Lorvazo.net.Structures.Public
                 }
             }
 
-            // Channel added to category since cache made
+            // Channel added to or removed from category since cache made
             if (RawChan.Count != Channels.Length)
             {
+                RawChan.RemoveAll(s => !Channels.Contains(s.ID));
                 foreach (long ChanID in Channels)
                 {
                     if (!RawChan.Any((s) => s.ID == ChanID))
@@ -117,9 +118,10 @@ namespace Lorvazo.net.Structures.Public
                 }
             }
 
-            // Category added to category since cache made
+            // Category added to or removed from category since cache made
             if (RawCat.Count != Categories.Length)
             {
+                RawCat.RemoveAll(s => !Categories.Contains(s.ID));
                 foreach (long CatID in Categories)
                 {
                     if (!RawCat.Any((s) => s.ID == CatID))

@@ -81,7 +81,7 @@ namespace Lorvazo.net.Structures.Public
                     {
                         for (int t = 0; t < i.Files.Length; t++)
                         {
-                            if (i.Files[t].Key == 0)
+                            if (i.Files[t].NameKey == 0)
                             {
                                 if (string.IsNullOrEmpty(i.Files[t].Name))
                                 {
@@ -102,7 +102,7 @@ namespace Lorvazo.net.Structures.Public
                                 }
                                 else
                                 {
-                                    i.Files[t].Name = Encryption.Generic.Encoders[i.Files[t].NameEncoder.AsShort()].GetString(Convert.FromBase64String(i.Files[t].Name));
+                                    i.Files[t].Name = Encryption.Generic.Encoders[i.Files[t].NameEncoder.AsShort()].GetString(Encryption.AES.Decrypt(Convert.FromBase64String(i.Files[t].Name), key.Key));
                                 }
                             }
                         }
@@ -197,7 +197,7 @@ namespace Lorvazo.net.Structures.Public
                     {
                         for (int t = 0; t < i.Files.Length; t++)
                         {
-                            if (i.Files[t].Key == 0)
+                            if (i.Files[t].NameKey == 0)
                             {
                                 if (string.IsNullOrEmpty(i.Files[t].Name))
                                 {
@@ -218,7 +218,7 @@ namespace Lorvazo.net.Structures.Public
                                 }
                                 else
                                 {
-                                    i.Files[t].Name = Encryption.Generic.Encoders[i.Files[t].NameEncoder.AsShort()].GetString(Convert.FromBase64String(i.Files[t].Name));
+                                    i.Files[t].Name = Encryption.Generic.Encoders[i.Files[t].NameEncoder.AsShort()].GetString(Encryption.AES.Decrypt(Convert.FromBase64String(i.Files[t].Name), key.Key));
                                 }
                             }
                         }
